@@ -2,10 +2,8 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using MetarCommonSupport;
+using ObvarelCommonSupport;
 using LorviRo.ProcTask;
-using LorviRo.ServicesTask;
-using LorviRo.DevTask;
 
 namespace LorviRo
 {

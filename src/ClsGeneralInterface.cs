@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using MetarCommonSupport;
+using ObvarelCommonSupport;
 
 using LorviRo.TopoCollectResultMng;
 using LorviRo.TopoCollectTask;

@@ -1,4 +1,4 @@
-using MetarCommonSupport;
+using ObvarelCommonSupport;
 using System.Windows.Forms;
 
 
@@ -33,7 +33,7 @@ namespace LorviRo
             }
             // A single OK button is used because this only reports the outcome; no choice is
             // returned to the caller.
-            MetarMessageBox.Show(strMessage, "提示信息",MessageBoxButtons.OK, icon);
+            ObvarelMessageBox.Show(strMessage, "提示信息",MessageBoxButtons.OK, icon);
 
         }
 
@@ -54,7 +54,7 @@ namespace LorviRo
                 strMessage += " 修改失败！";
                 icon = MessageBoxIcon.Error;
             }
-            MetarMessageBox.Show(strMessage, "提示信息", MessageBoxButtons.OK, icon);
+            ObvarelMessageBox.Show(strMessage, "提示信息", MessageBoxButtons.OK, icon);
         }
 
         /// <summary>
@@ -67,7 +67,7 @@ namespace LorviRo
             string strMessage = "确定要删除" + strModel + " " + strName + " 吗？";
             // Only an explicit OK counts as consent; Cancel or closing the dialog returns false,
             // so the caller skips the delete.
-            if (MetarMessageBox.Show(strMessage, "提示信息", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
+            if (ObvarelMessageBox.Show(strMessage, "提示信息", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
             {
                 return true;
             }
@@ -92,7 +92,7 @@ namespace LorviRo
                 strMessage += " 删除失败！";
                 icon = MessageBoxIcon.Error;
             }
-            MetarMessageBox.Show(strMessage, "提示信息", MessageBoxButtons.OK, icon);
+            ObvarelMessageBox.Show(strMessage, "提示信息", MessageBoxButtons.OK, icon);
         }
 
         /// <summary>
@@ -130,7 +130,7 @@ namespace LorviRo
                 }
                 icon = MessageBoxIcon.Error;
             }
-            MetarMessageBox.Show(strMessage, "提示信息", MessageBoxButtons.OK, icon);
+            ObvarelMessageBox.Show(strMessage, "提示信息", MessageBoxButtons.OK, icon);
         }
 
         #endregion

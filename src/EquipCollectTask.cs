@@ -12,14 +12,14 @@ namespace LorviRo
     {
         //设备收集任务存储的表
         private string TaskTable;
-        private MetarCommonSupport.IDBAgent _z_aOraAgent;
-        protected MetarCommonSupport.IDBAgent DBAgent
+        private ObvarelCommonSupport.IDBAgent _z_aOraAgent;
+        protected ObvarelCommonSupport.IDBAgent DBAgent
         {
             get
             {
                 // Created on first use and then reused for every query made through this instance.
                 if (_z_aOraAgent == null)
-                    _z_aOraAgent = MetarCommonSupport.ClsDBAccess.CreateDBAgent();
+                    _z_aOraAgent = ObvarelCommonSupport.ClsDBAccess.CreateDBAgent();
                 return _z_aOraAgent;
             }
         }

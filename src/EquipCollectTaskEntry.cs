@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using System.Collections;
-using MetarCommonSupport;
+using ObvarelCommonSupport;
 
 namespace LorviRo
 {
@@ -13,13 +13,13 @@ namespace LorviRo
         /// <summary>
         /// The agent is created on first access and reused by every query in this entry.
         /// </summary>
-        private MetarCommonSupport.IDBAgent _z_aOraAgent;
-        protected MetarCommonSupport.IDBAgent DBAgent
+        private ObvarelCommonSupport.IDBAgent _z_aOraAgent;
+        protected ObvarelCommonSupport.IDBAgent DBAgent
         {
             get
             {
                 if (_z_aOraAgent == null)
-                    _z_aOraAgent = MetarCommonSupport.ClsDBAccess.CreateDBAgent();
+                    _z_aOraAgent = ObvarelCommonSupport.ClsDBAccess.CreateDBAgent();
                 return _z_aOraAgent;
             }
         }

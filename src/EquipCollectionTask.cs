@@ -6,7 +6,7 @@ using System.ComponentModel;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
 using System.Diagnostics;
-using MetarCommonSupport;
+using ObvarelCommonSupport;
 
 #endregion 单及工具条类
 
@@ -704,21 +704,21 @@ namespace LorviRo
         /// </summary>
         private void ShowErrorMsg(string strMsg)
         {
-            MetarMessageBox.Show(strMsg, "提示信息", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+            ObvarelMessageBox.Show(strMsg, "提示信息", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
         }
         /// <summary>
         /// 显示提示信息
         /// </summary>
         private void ShowInfoMsg(string strMsg)
         {
-            MetarMessageBox.Show(strMsg, "提示信息", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            ObvarelMessageBox.Show(strMsg, "提示信息", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
         }
         /// <summary>
         /// 显示确认信息
         /// </summary>
         private System.Windows.Forms.DialogResult ShowQuesTionMsg(string strMsg)
         {
-            return MetarMessageBox.Show(strMsg, "提示信息", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question);
+            return ObvarelMessageBox.Show(strMsg, "提示信息", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question);
         }
         /// <summary>
         /// 添加任务
@@ -873,7 +873,7 @@ namespace LorviRo
             // This is a linear scan. If no TaskID matches, the selection is left unchanged.
             for (int index = 0; index < this.lstTask.Items.Count; index++)
             {
-                if ((((this.lstTask.Items[index] as DevExpress.XtraEditors.Controls.ListBoxItem).Value as MetarCommonSupport.ComboBoxItem).Tag
+                if ((((this.lstTask.Items[index] as DevExpress.XtraEditors.Controls.ListBoxItem).Value as ObvarelCommonSupport.ComboBoxItem).Tag
                     as EquipCollectTaskEntry).TaskID == taskID)
                 {
                     this.lstTask.SelectedItem = this.lstTask.Items[index];

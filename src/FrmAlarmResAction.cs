@@ -5,9 +5,9 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using System.Drawing.Drawing2D;
 using LorviRo.AlarmResponseAction;
-using MetarCommonSupport;
-using MetarGeneralResMng;
-using MetarSnmp;
+using ObvarelCommonSupport;
+using ObvarelGeneralResMng;
+using ObvarelSnmp;
 
 namespace LorviRo
 {
@@ -483,7 +483,7 @@ namespace LorviRo
 		{
 			if(tvwServer.SelectedNode == null || tvwServer.SelectedNode.Nodes.Count != 0)
 			{
-				MetarMessageBox.Show("请先选中一个服务器!","提示",MessageBoxButtons.OK,MessageBoxIcon.Information);
+				ObvarelMessageBox.Show("请先选中一个服务器!","提示",MessageBoxButtons.OK,MessageBoxIcon.Information);
 				return;
 			}
 
@@ -564,7 +564,7 @@ namespace LorviRo
 		{
 			if(lstResponse.SelectedItems.Count != 1)
 			{
-				MetarMessageBox.Show("请先选中一行!","提示",MessageBoxButtons.OK,MessageBoxIcon.Information);
+				ObvarelMessageBox.Show("请先选中一行!","提示",MessageBoxButtons.OK,MessageBoxIcon.Information);
 				return;
 			}
 
@@ -593,11 +593,11 @@ namespace LorviRo
 		{
 			if(lstResponse.SelectedItems.Count != 1)
 			{
-				MetarMessageBox.Show("请先选中一行!","提示",MessageBoxButtons.OK,MessageBoxIcon.Information);
+				ObvarelMessageBox.Show("请先选中一行!","提示",MessageBoxButtons.OK,MessageBoxIcon.Information);
 				return;
 			}
 
-			if(MetarMessageBox.Show("是否进行删除？","提示",MessageBoxButtons.OKCancel,MessageBoxIcon.Question) != DialogResult.OK)
+			if(ObvarelMessageBox.Show("是否进行删除？","提示",MessageBoxButtons.OKCancel,MessageBoxIcon.Question) != DialogResult.OK)
 				return;
 
 			ListViewItem item = lstResponse.SelectedItems[0];
@@ -615,7 +615,7 @@ namespace LorviRo
 			}
 			else
 			{
-				MetarMessageBox.Show("删除失败!","提示",MessageBoxButtons.OK,MessageBoxIcon.Error);
+				ObvarelMessageBox.Show("删除失败!","提示",MessageBoxButtons.OK,MessageBoxIcon.Error);
 			}
 		}
 

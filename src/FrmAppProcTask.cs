@@ -4,10 +4,10 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 
-using MetarCommonSupport;
-using MetarGeneralResMng;
-using MetarSnmp;
-using MetarTopoMng;
+using ObvarelCommonSupport;
+using ObvarelGeneralResMng;
+using ObvarelSnmp;
+using ObvarelTopoMng;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
@@ -34,7 +34,7 @@ namespace LorviRo
         private TreeListColumn Check;
         private IContainer components = null;
         private ImageList imageList1;
-        private MetarCommonSupport.IDBAgent mDBAgent = null;
+        private ObvarelCommonSupport.IDBAgent mDBAgent = null;
         private TreeListColumn Setted;
         private ComboBoxEdit cbbCollectMode;
         private LabelControl lbCollectMode;
@@ -57,7 +57,7 @@ namespace LorviRo
         /// <summary>
         /// DBAgent
         /// </summary>
-        private MetarCommonSupport.IDBAgent DBAgent
+        private ObvarelCommonSupport.IDBAgent DBAgent
         {
             get
             {
@@ -65,7 +65,7 @@ namespace LorviRo
                 // runs.
                 if (this.mDBAgent == null)
                 {
-                    this.mDBAgent = MetarCommonSupport.ClsDBAccess.CreateDBAgent(); ;
+                    this.mDBAgent = ObvarelCommonSupport.ClsDBAccess.CreateDBAgent(); ;
                 }
 
                 return this.mDBAgent;
@@ -512,7 +512,7 @@ namespace LorviRo
                 retains = Save();
                 if(retains != "")
                 {
-                    MetarCommonSupport.MetarMessageBox.Show(retains, "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    ObvarelCommonSupport.ObvarelMessageBox.Show(retains, "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 // The flag is cleared even if some updates failed, so a second Apply won't retry
                 // until the user changes something.

@@ -9,8 +9,8 @@ using System.Collections;
 using DevExpress.Utils;
 using DevExpress.Data;
 
-using MetarCommonSupport;
-using MetarTopoMng;
+using ObvarelCommonSupport;
+using ObvarelTopoMng;
 
 namespace LorviRo
 {
@@ -228,15 +228,15 @@ namespace LorviRo
 		}
 		private void ShowErrorMsg(string strMsg)
 		{
-			MetarMessageBox.Show(strMsg,"提示信息",MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Exclamation);
+			ObvarelMessageBox.Show(strMsg,"提示信息",MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Exclamation);
 		}
 		private void ShowInfoMsg(string strMsg)
 		{
-			MetarMessageBox.Show(strMsg,"提示信息",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);	
+			ObvarelMessageBox.Show(strMsg,"提示信息",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);	
 		}
 		private DialogResult ShowQuesTionMsg(string strMsg)
 		{
-			DialogResult dlg=MetarMessageBox.Show(strMsg,"提示信息",MessageBoxButtons.YesNo,MessageBoxIcon.Question);
+			DialogResult dlg=ObvarelMessageBox.Show(strMsg,"提示信息",MessageBoxButtons.YesNo,MessageBoxIcon.Question);
 			return dlg;
 		}
 		private void barBtnAdd_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

@@ -4,6 +4,7 @@ namespace LorviRo
     using DevExpress.XtraEditors.Controls;
     using ObvarelCommonSupport;
     using ObvarelGeneralResMng;
+    using ComboBoxItem = ObvarelCommonSupport.ComboBoxItem;
     using System;
     using System.Collections;
     using System.ComponentModel;

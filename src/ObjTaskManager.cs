@@ -844,7 +844,7 @@ namespace LorviRo
                         // The task is marked deleted and its server bindings are saved as an empty
                         // list before the commit, so the bindings are removed together with the
                         // task.
-                        task.State = ObvarelCommonSupport.State.Deleted;
+                        task.State = State.Deleted;
                         ProcessTaskObj.Save(task.ID, new List<string>());
                         task.Commit();
 
@@ -868,7 +868,7 @@ namespace LorviRo
                         {
                             return;
                         }
-                        task.State = ObvarelCommonSupport.State.Deleted;
+                        task.State = State.Deleted;
                         ServiceTaskObj.Save(task.ID, new List<string>());
                         task.Commit();
 

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList;
-using MetarCommonSupport;
+using ObvarelCommonSupport;
 
 namespace LorviRo {
 	public class ProcessTaskEditForm : XtraForm {
@@ -312,21 +312,21 @@ namespace LorviRo {
 		private void btnOK_Click(object sender, EventArgs e) {
 			bool isNew = false;
 			if (string.IsNullOrEmpty(this.txtTaskName.Text.Trim())) {
-				MetarMessageBox.Show("任务名称不能为空！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				ObvarelMessageBox.Show("任务名称不能为空！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return;
 			}
 			if (this.comMoniteType.SelectedIndex < 0) {
-				MetarMessageBox.Show("请选择监测方式！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				ObvarelMessageBox.Show("请选择监测方式！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return;
 			}
 			if (this.comPeriod.SelectedIndex < 0 || this.comUnit.SelectedIndex < 0) {
-				MetarMessageBox.Show("请选择监测周期！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				ObvarelMessageBox.Show("请选择监测周期！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return;
 			}
             // The typed text is validated, not only the list items, since free entry is allowed.
             if (!MetarnetRegex.IsIPv4(cbbSeverIp.Text.Trim()))
             {
-                MetarMessageBox.Show("采集服务器IP地址不合法", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                ObvarelMessageBox.Show("采集服务器IP地址不合法", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
 			try {
@@ -355,7 +355,7 @@ namespace LorviRo {
                     }
                     if (processIDs.Count == 0)
                     {
-                        MetarMessageBox.Show("请选择监测进程！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        ObvarelMessageBox.Show("请选择监测进程！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
                                 
                     }
@@ -407,7 +407,7 @@ namespace LorviRo {
 					}
                     if (processIDs.Count == 0)
                     {
-                        MetarMessageBox.Show("请选择监测进程！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        ObvarelMessageBox.Show("请选择监测进程！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
                     }
                     if (processIDs.Count != 0)
@@ -454,11 +454,11 @@ namespace LorviRo {
 			} catch (Exception ex) {
 				if (isNew == true)
 				{
-					MetarMessageBox.Show(strModelName + " " + this.txtTaskName.Text + " 添加失败!\r\n" + ex.Message, "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Error);
+					ObvarelMessageBox.Show(strModelName + " " + this.txtTaskName.Text + " 添加失败!\r\n" + ex.Message, "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
 				else
 				{
-					MetarMessageBox.Show(strModelName + " " + this.txtTaskName.Text + " 修改失败!\r\n" + ex.Message, "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Error);
+					ObvarelMessageBox.Show(strModelName + " " + this.txtTaskName.Text + " 修改失败!\r\n" + ex.Message, "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
 			}
 		}

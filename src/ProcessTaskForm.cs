@@ -8,7 +8,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using MetarCommonSupport;
+using ObvarelCommonSupport;
 
 namespace LorviRo
 {
@@ -644,7 +644,7 @@ namespace LorviRo
             }
             catch (Exception ex)
             {
-                MetarMessageBox.Show(ex.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ObvarelMessageBox.Show(ex.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -657,7 +657,7 @@ namespace LorviRo
                 // defalutTaskName is refused for editing.
                 if (task.TaskName == ProcessTaskForm.defalutTaskName)
                 {
-                    MetarCommonSupport.MetarMessageBox.Show("此进程状态监测任务为系统任务，不允许修改！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    ObvarelCommonSupport.ObvarelMessageBox.Show("此进程状态监测任务为系统任务，不允许修改！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
                 List<ProcessTaskObj> taskObjList = new List<ProcessTaskObj>();
@@ -678,7 +678,7 @@ namespace LorviRo
             }
             catch (Exception ex)
             {
-                MetarMessageBox.Show(ex.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ObvarelMessageBox.Show(ex.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -686,7 +686,7 @@ namespace LorviRo
         {
             if (this.lstTaskList.SelectedItem == null)
             {
-                MetarMessageBox.Show("请先选择要删除的进程状态监测任务！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                ObvarelMessageBox.Show("请先选择要删除的进程状态监测任务！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
             try
@@ -695,7 +695,7 @@ namespace LorviRo
                 // Same name-only check as for editing; the system default task cannot be deleted.
                 if (task.TaskName == ProcessTaskForm.defalutTaskName)
                 {
-                    MetarMessageBox.Show("此进程状态监测任务为系统任务，不允许删除！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    ObvarelMessageBox.Show("此进程状态监测任务为系统任务，不允许删除！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
                 //如果不允许删除,返回

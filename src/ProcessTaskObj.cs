@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using MetarCommonSupport;
+using ObvarelCommonSupport;
 using System.Windows.Forms;
 
 namespace LorviRo
@@ -231,7 +231,7 @@ namespace LorviRo
             }
             catch (Exception)
             {
-                MetarMessageBox.Show("更新默认任务失败", "提示消息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                ObvarelMessageBox.Show("更新默认任务失败", "提示消息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
     }

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using MetarCommonSupport;
+using ObvarelCommonSupport;
 using LorviRo.AlarmResponseAction;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
@@ -665,7 +665,7 @@ namespace LorviRo
 
 			if( this.alarmResAction.SaveData(stResponseAction))
 			{
-				MetarMessageBox.Show("保存成功!","提示信息",MessageBoxButtons.OK,MessageBoxIcon.Information);
+				ObvarelMessageBox.Show("保存成功!","提示信息",MessageBoxButtons.OK,MessageBoxIcon.Information);
 				return true;
 			}
 			else
@@ -735,7 +735,7 @@ namespace LorviRo
 		}
 		private void ShowErrorMsg(string strMsg)
 		{
-			MetarMessageBox.Show(strMsg,"错误信息",MessageBoxButtons.OK,MessageBoxIcon.Warning);
+			ObvarelMessageBox.Show(strMsg,"错误信息",MessageBoxButtons.OK,MessageBoxIcon.Warning);
 		}
 
 	}

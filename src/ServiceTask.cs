@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using MetarCommonSupport;
+using ObvarelCommonSupport;
 using System.Data;
 
 namespace LorviRo

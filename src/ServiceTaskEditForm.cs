@@ -7,7 +7,7 @@ using System.Data;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
-using MetarCommonSupport;
+using ObvarelCommonSupport;
 
 namespace LorviRo
 {
@@ -386,22 +386,22 @@ namespace LorviRo
             bool isAdd = false;
             if (string.IsNullOrEmpty(txtTaskName.Text.Trim()))
             {
-                MetarMessageBox.Show("任务名称不能为空！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                ObvarelMessageBox.Show("任务名称不能为空！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
             if (this.comMoniteType.SelectedIndex < 0)
             {
-                MetarMessageBox.Show("请选择监测方式！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                ObvarelMessageBox.Show("请选择监测方式！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
             if (this.comPeriod.SelectedIndex < 0 || this.comUnit.SelectedIndex < 0)
             {
-                MetarMessageBox.Show("请选择监测周期！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                ObvarelMessageBox.Show("请选择监测周期！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            if (!RalvitorRegex.IsIPv4(cbbSeverIp.Text.Trim()))
+            if (!MetarnetRegex.IsIPv4(cbbSeverIp.Text.Trim()))
             {
-                MetarMessageBox.Show("采集服务器IP地址不合法", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                ObvarelMessageBox.Show("采集服务器IP地址不合法", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
             try
@@ -439,7 +439,7 @@ namespace LorviRo
                     }
                     if (serviceIDs.Count == 0)
                     {
-                        MetarMessageBox.Show("请选择监测服务！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        ObvarelMessageBox.Show("请选择监测服务！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
                     }
 
@@ -500,7 +500,7 @@ namespace LorviRo
                     }
                     if (serviceIDs.Count == 0)
                     {
-                        MetarMessageBox.Show("请选择监测服务！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        ObvarelMessageBox.Show("请选择监测服务！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
                     }
                     if (serviceIDs.Count != 0)
@@ -553,10 +553,10 @@ namespace LorviRo
             catch (Exception ex)
             {
                 if (isAdd)
-                    MetarMessageBox.Show(strModelName + " " + txtTaskName.Text + " 添加失败!\r\n" + ex.Message,
+                    ObvarelMessageBox.Show(strModelName + " " + txtTaskName.Text + " 添加失败!\r\n" + ex.Message,
                                     "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 else
-                    MetarMessageBox.Show(strModelName + " " + txtTaskName.Text + " 修改失败!\r\n" + ex.Message,
+                    ObvarelMessageBox.Show(strModelName + " " + txtTaskName.Text + " 修改失败!\r\n" + ex.Message,
                             "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }

@@ -81,7 +81,7 @@ namespace LorviRo
         public ServiceTaskForm()
         {
             InitializeComponent();
-            MetarCommonSupport.ClsCommonFun.InitIcon(this);
+            ObvarelCommonSupport.ClsCommonFun.InitIcon(this);
 
             //监测目标列表
             taskObjTable = new DataTable();
@@ -660,7 +660,7 @@ namespace LorviRo
             }
             catch (Exception ex)
             {
-                MetarCommonSupport.MetarMessageBox.Show(ex.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ObvarelCommonSupport.ObvarelMessageBox.Show(ex.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -675,7 +675,7 @@ namespace LorviRo
                 // is also blocked from edit and delete.
                 if (task.TaskName == defalutTaskName)
                 {
-                    MetarCommonSupport.MetarMessageBox.Show("此服务状态监测任务为系统任务，不允许修改！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    ObvarelCommonSupport.ObvarelMessageBox.Show("此服务状态监测任务为系统任务，不允许修改！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
 
@@ -698,7 +698,7 @@ namespace LorviRo
             }
             catch (Exception ex)
             {
-                MetarCommonSupport.MetarMessageBox.Show(ex.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ObvarelCommonSupport.ObvarelMessageBox.Show(ex.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -708,7 +708,7 @@ namespace LorviRo
             // With no selection there is nothing to delete, and the casts below would fail.
             if (lstTaskList.SelectedItem == null)
             {
-                MetarCommonSupport.MetarMessageBox.Show("请先选择要删除的进程状态监测任务！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                ObvarelCommonSupport.ObvarelMessageBox.Show("请先选择要删除的进程状态监测任务！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
             try
@@ -717,7 +717,7 @@ namespace LorviRo
 
                 if (task.TaskName == defalutTaskName)
                 {
-                    MetarCommonSupport.MetarMessageBox.Show("此服务状态监测任务为系统任务，不允许删除！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    ObvarelCommonSupport.ObvarelMessageBox.Show("此服务状态监测任务为系统任务，不允许删除！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
 

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using MetarCommonSupport;
+using ObvarelCommonSupport;
 using System.Data;
 
 namespace LorviRo
@@ -214,7 +214,7 @@ namespace LorviRo
             }
             catch (Exception)
             { 
-                MetarCommonSupport.MetarMessageBox.Show("更新默认任务失败", "提示消息", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                ObvarelCommonSupport.ObvarelMessageBox.Show("更新默认任务失败", "提示消息", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
             }
         }
 
@@ -247,7 +247,7 @@ namespace LorviRo
             }
             catch (Exception)
             {
-                MetarCommonSupport.MetarMessageBox.Show("更新默认任务失败", "提示消息", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                ObvarelCommonSupport.ObvarelMessageBox.Show("更新默认任务失败", "提示消息", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
             }
         }
     }

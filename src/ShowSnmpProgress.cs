@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Data;
-using MetarSnmp;
+using ObvarelSnmp;
 
 
 namespace LorviRo
@@ -79,7 +79,7 @@ namespace LorviRo
                 try
                 {
                     ListViewEx1.Items.Clear();
-                    MetarSnmp.MetarSnmpMng snm = new MetarSnmpMng(this.IP, this.Type);
+                    ObvarelSnmp.ObvarelSnmpMng snm = new ObvarelSnmpMng(this.IP, this.Type);
                     bool flag = snm.GetTableByOID(oid, ref dt);
                     AddUser.AddLogInfo(string.Format("IP={0},进程TYPE={1},IPFLAG={2},dt.Rows.Count={3}", snm.IpSnmp, snm.Type, flag, dt.Rows.Count));
                     ListViewItem lv = null;

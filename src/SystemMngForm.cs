@@ -2,8 +2,8 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using DevExpress.XtraEditors;
-using MetarCommonSupport;
-using MetarGeneralResMng;
+using ObvarelCommonSupport;
+using ObvarelGeneralResMng;
 
 
 namespace LorviRo
@@ -56,7 +56,7 @@ namespace LorviRo
         /// </summary>
         private IFunGeneralInterface ClsGeneralInterfaceResMng
         {
-            get { return MetarGeneralResMng.ClsGeneralInterface.ComponentArray[1]; }
+            get { return ObvarelGeneralResMng.ClsGeneralInterface.ComponentArray[1]; }
         }
 
         /// <summary>
@@ -64,7 +64,7 @@ namespace LorviRo
         /// </summary>
         private IFunGeneralInterface ClsGeneralInterfaceAlarmMng
         {
-            get { return MetarGeneralResMng.ClsGeneralInterface.ComponentArray[3]; }
+            get { return ObvarelGeneralResMng.ClsGeneralInterface.ComponentArray[3]; }
         }
 
         DataTable ServerTable = null;
@@ -691,7 +691,7 @@ namespace LorviRo
                 LorviRo.ClsGeneralInterface.GlobalComponentArray[1].FunGeneralInterface("", 2, pars, out ff, out f);
                 if (f != "")
                 {
-                    MetarCommonSupport.MetarMessageBox.Show(f, "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    ObvarelCommonSupport.ObvarelMessageBox.Show(f, "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 else if (ff != null)
                 {
@@ -753,13 +753,13 @@ namespace LorviRo
                 Pub._DBAgent.ExeNonQuery(strsql);
                 Pub._DBAgent.CommitTransaction();
 
-                MetarCommonSupport.MetarMessageBox.Show(obj.text + "删除成功！", "信息提示", MessageBoxButtons.OK);
+                ObvarelCommonSupport.ObvarelMessageBox.Show(obj.text + "删除成功！", "信息提示", MessageBoxButtons.OK);
             }
             catch
             {
                 Pub._DBAgent.RollBackTransaction();
 
-                MetarCommonSupport.MetarMessageBox.Show(obj.text + "删除失败！", "信息提示", MessageBoxButtons.OK);
+                ObvarelCommonSupport.ObvarelMessageBox.Show(obj.text + "删除失败！", "信息提示", MessageBoxButtons.OK);
             }
             // The tree and list are rebuilt whether the deletion succeeded or failed.
             RefreshAll();
@@ -1055,7 +1055,7 @@ namespace LorviRo
                 // The single-object form is "RESID=type$$obj:id". The second out argument
                 // overwrites pars with whatever the component returns.
                 string pars = string.Format("RESID={0}$$obj:{1}", obj_node._treeNode.NodeResId, obj_node.obj_id);
-                MetarGeneralResMng.ClsGeneralInterface.ComponentArray[1].FunGeneralInterface("", 16, pars, out f,out pars);
+                ObvarelGeneralResMng.ClsGeneralInterface.ComponentArray[1].FunGeneralInterface("", 16, pars, out f,out pars);
                 perfRealTimeWatch ff=f as perfRealTimeWatch;
                 if(ff==null)
                     return;
@@ -1081,7 +1081,7 @@ namespace LorviRo
                 //类型不相同的，不进行比较
                 if (!IfAllSameType(nodes))
                 {
-                    MetarCommonSupport.MetarMessageBox.Show("类型不同的对象无法比较！ ", "资源浏览器", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    ObvarelCommonSupport.ObvarelMessageBox.Show("类型不同的对象无法比较！ ", "资源浏览器", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     this.listView1.Focus();
                     return;
                 }
@@ -1094,7 +1094,7 @@ namespace LorviRo
                         maxnodess = nodes.Length;
                     else
                     {
-                        MetarCommonSupport.MetarMessageBox.Show("请最多选择五个相同对象显示性能数据！", "资源浏览器", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        ObvarelCommonSupport.ObvarelMessageBox.Show("请最多选择五个相同对象显示性能数据！", "资源浏览器", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         this.listView1.Focus();
                         return;
                     }
@@ -1115,7 +1115,7 @@ namespace LorviRo
                     pars = pars + "$$" + rs + "$$res";
 
                     object f;
-                    MetarGeneralResMng.ClsGeneralInterface.ComponentArray[4].FunGeneralInterface("", 16, pars, out f, out pars);
+                    ObvarelGeneralResMng.ClsGeneralInterface.ComponentArray[4].FunGeneralInterface("", 16, pars, out f, out pars);
                     Panel p = (Panel)f;
                     plPerf.Controls.Add(p);
                     
@@ -1287,7 +1287,7 @@ namespace LorviRo
                 {
                     parms = string.Format(" network_id in ( '{0}') and ne_id in  (select obj_id from view_global_obj where property in {1}   )",
                             SqlEscape(obj_node.obj_id),
-                              MetarGeneralResMng.ClsGeneralInterface.GetResDeptVerify());
+                              ObvarelGeneralResMng.ClsGeneralInterface.GetResDeptVerify());
                 }
                 else if(ShareData.Instance.IsTopElement( obj_node._treeNode.NodeResId))//网元
                 {
@@ -1337,7 +1337,7 @@ namespace LorviRo
                 {
                     parms = string.Format(" network_id in ( {0}) and ne_id in  (select obj_id from view_global_obj where property in {1}  )",
                     rs.Substring(0, rs.Length - 1),
-                    MetarGeneralResMng.ClsGeneralInterface.GetResDeptVerify());
+                    ObvarelGeneralResMng.ClsGeneralInterface.GetResDeptVerify());
                 }
                 else if (ShareData.Instance.IsTopElement(((SystemMngForm.S_ObjNode)(listView1.SelectedItems[0].Tag))._treeNode.NodeResId))            {
                     parms = string.Format("ne_id in ({0})", rs.Substring(0, rs.Length - 1));
@@ -1570,7 +1570,7 @@ namespace LorviRo
         {
             if (treeView1.SelectedNode != null)
             {
-                DialogResult ret = MetarCommonSupport.MetarMessageBox.Show("确认删除服务器『" + treeView1.SelectedNode.Text + "』的所有相关信息吗?", "提示信息",
+                DialogResult ret = ObvarelCommonSupport.ObvarelMessageBox.Show("确认删除服务器『" + treeView1.SelectedNode.Text + "』的所有相关信息吗?", "提示信息",
               MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (ret == DialogResult.Yes)
                 {
@@ -1587,7 +1587,7 @@ namespace LorviRo
         {
             if (treeView1.SelectedNode == null)
             {
-                MetarCommonSupport.MetarMessageBox.Show("请选中一个对象！", "资源浏览器", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                ObvarelCommonSupport.ObvarelMessageBox.Show("请选中一个对象！", "资源浏览器", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             else
             {
@@ -1620,7 +1620,7 @@ namespace LorviRo
                 obj_node = (S_ObjNode)listView1.SelectedItems[0].Tag;
                 if (obj_node._treeNode.NodeResId == "01020201")
                 {
-                    dr = MetarCommonSupport.MetarMessageBox.Show("确认删除服务器『" + listView1.SelectedItems[0].Text + "』的所有相关信息吗?", "提示信息", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                    dr = ObvarelCommonSupport.ObvarelMessageBox.Show("确认删除服务器『" + listView1.SelectedItems[0].Text + "』的所有相关信息吗?", "提示信息", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if (dr == DialogResult.Yes)
                     {
                         obj_n = (S_ObjNode)listView1.SelectedItems[0].Tag;
@@ -1629,7 +1629,7 @@ namespace LorviRo
                 }
                 else
                 {
-                    MetarCommonSupport.MetarMessageBox.Show("请选择要删除的服务器或此项不是服务器,无法删除!", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    ObvarelCommonSupport.ObvarelMessageBox.Show("请选择要删除的服务器或此项不是服务器,无法删除!", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
             else if (treeView1.SelectedNode != null && treeView1.SelectedNode.Text.Trim() != "服务器" && treeView1.Focused == true)
@@ -1637,7 +1637,7 @@ namespace LorviRo
                 obj_node = (S_ObjNode)treeView1.SelectedNode.Tag;
                 if (obj_node._treeNode.NodeResId == "01020201")
                 {
-                    dr = MetarCommonSupport.MetarMessageBox.Show("确认删除服务器『" + treeView1.SelectedNode.Text + "』的所有相关信息吗?", "提示信息", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                    dr = ObvarelCommonSupport.ObvarelMessageBox.Show("确认删除服务器『" + treeView1.SelectedNode.Text + "』的所有相关信息吗?", "提示信息", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if (dr == DialogResult.Yes)
                     {
                         obj_n = (S_ObjNode)treeView1.SelectedNode.Tag;
@@ -1646,12 +1646,12 @@ namespace LorviRo
                 }
                 else
                 {
-                    MetarCommonSupport.MetarMessageBox.Show("请选择要删除的服务器或此项不是服务器,无法删除!", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    ObvarelCommonSupport.ObvarelMessageBox.Show("请选择要删除的服务器或此项不是服务器,无法删除!", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
             else
             {
-                MetarCommonSupport.MetarMessageBox.Show("请选择要删除的服务器或此项不是服务器,无法删除!", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                ObvarelCommonSupport.ObvarelMessageBox.Show("请选择要删除的服务器或此项不是服务器,无法删除!", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -1776,7 +1776,7 @@ namespace LorviRo
         {
             if (listView1.SelectedItems.Count != 0)
             {
-                DialogResult dr = MetarCommonSupport.MetarMessageBox.Show("确认删除服务器『" + listView1.SelectedItems[0].Text + "』的所有相关信息吗?", "提示信息",
+                DialogResult dr = ObvarelCommonSupport.ObvarelMessageBox.Show("确认删除服务器『" + listView1.SelectedItems[0].Text + "』的所有相关信息吗?", "提示信息",
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (dr == DialogResult.Yes)
                 {
@@ -1793,7 +1793,7 @@ namespace LorviRo
         {
             if (listView1.SelectedItems.Count == 0)
             {
-                MetarCommonSupport.MetarMessageBox.Show("请选中一个对象！", "资源浏览器", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                ObvarelCommonSupport.ObvarelMessageBox.Show("请选中一个对象！", "资源浏览器", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             else
             {

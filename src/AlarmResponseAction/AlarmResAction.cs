@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Windows.Forms;
-using MetarCommonSupport;
+using ObvarelCommonSupport;
 
 
 namespace LorviRo.AlarmResponseAction

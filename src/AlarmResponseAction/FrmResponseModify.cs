@@ -3,7 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using MetarCommonSupport;
+using ObvarelCommonSupport;
 
 
 namespace LorviRo.AlarmResponseAction

@@ -3,7 +3,7 @@ using System.Collections;
 using System.Data;
 using System.Data.OleDb;
 
-using MetarCommonSupport;
+using ObvarelCommonSupport;
 
 namespace LorviRo.ConfCollectTask
 {

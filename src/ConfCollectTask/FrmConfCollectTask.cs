@@ -4,7 +4,7 @@ using System;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using MetarCommonSupport;
+using ObvarelCommonSupport;
 using System.Collections;
 using System.Diagnostics;
 
@@ -204,7 +204,7 @@ namespace LorviRo.ConfCollectTask
         /// <param name="strMsg"></param>
         private void ShowErrorMsg(string strMsg)
         {
-            MetarMessageBox.Show(strMsg, "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            ObvarelMessageBox.Show(strMsg, "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
 
         /// <summary>
@@ -213,7 +213,7 @@ namespace LorviRo.ConfCollectTask
         /// <param name="strMsg"></param>
         private void ShowInfoMsg(string strMsg)
         {
-            MetarMessageBox.Show(strMsg, "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            ObvarelMessageBox.Show(strMsg, "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         /// <summary>
@@ -223,7 +223,7 @@ namespace LorviRo.ConfCollectTask
         /// <returns></returns>
         private DialogResult ShowQuesTionMsg(string strMsg)
         {
-            return MetarMessageBox.Show(strMsg, "提示信息", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            return ObvarelMessageBox.Show(strMsg, "提示信息", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
         }
 
         #region 按钮点击事件

@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using System.Data;
-using MetarCommonSupport;
+using ObvarelCommonSupport;
 using System.Diagnostics;
 
 namespace LorviRo.FileMonitorTask

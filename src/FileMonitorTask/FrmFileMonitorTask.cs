@@ -5,8 +5,8 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
-using MetarCommonSupport;
-using MetarTopoMng;
+using ObvarelCommonSupport;
+using ObvarelTopoMng;
 
 
 namespace LorviRo.FileMonitorTask
@@ -830,7 +830,7 @@ namespace LorviRo.FileMonitorTask
 		/// <param name="strMsg">警告信息。</param>
 		private void ShowExclamationMsg(string strMsg) 
 		{
-			MetarMessageBox.Show(strMsg, "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);  
+			ObvarelMessageBox.Show(strMsg, "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);  
 		} 
 		/// <summary>
 		/// 显示错误信息
@@ -838,7 +838,7 @@ namespace LorviRo.FileMonitorTask
 		/// <param name="strMsg">错误信息。</param>
 		private void ShowErrorMsg(string strMsg)  
 		{
-			MetarMessageBox.Show(strMsg, "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Error);
+			ObvarelMessageBox.Show(strMsg, "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Error);
 		}
 		/// <summary>
 		/// 显示一般提示信息.
@@ -846,7 +846,7 @@ namespace LorviRo.FileMonitorTask
 		/// <param name="strMsg">一般提示。</param>
 		private void ShowInfoMsg(string strMsg)
 		{
-			MetarMessageBox.Show(strMsg, "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
+			ObvarelMessageBox.Show(strMsg, "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
 		}
 		/// <summary>
 		/// 显示一般提问信息
@@ -855,7 +855,7 @@ namespace LorviRo.FileMonitorTask
 		/// <returns>返回确认对话框的返回值。</returns>
 		private DialogResult ShowQuesTionMsg(string strMsg)
 		{
-			return MetarMessageBox.Show(strMsg, "提示信息", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+			return ObvarelMessageBox.Show(strMsg, "提示信息", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 		}
 
 		/// <summary>

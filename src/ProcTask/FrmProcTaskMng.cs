@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using MetarCommonSupport;
+using ObvarelCommonSupport;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Data;
-using MetarCommonSupport;
+using ObvarelCommonSupport;
 using System.Windows.Forms;
 
 namespace LorviRo.ProcTask
@@ -82,12 +82,12 @@ namespace LorviRo.ProcTask
                 // returns false.
                 if (_dbAgent.ExeNonQuery(sql) == 0)
                 {
-                    MetarMessageBox.Show("进程" + appName + "不存在", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    ObvarelMessageBox.Show("进程" + appName + "不存在", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return false;
                 }
                 else
                 {
-                    MetarMessageBox.Show(appName + (start ? "启用监测成功！" : "禁用监测成功！"), "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    ObvarelMessageBox.Show(appName + (start ? "启用监测成功！" : "禁用监测成功！"), "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return true;
                 }
             }
@@ -96,7 +96,7 @@ namespace LorviRo.ProcTask
                 // Errors are written to the console and shown to the user, not rethrown, so
                 // callers only get false.
                 Console.WriteLine(ex.Message);
-                MetarMessageBox.Show(appName + (start ? "启用监测失败！" : "禁用监测失败！"), "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                ObvarelMessageBox.Show(appName + (start ? "启用监测失败！" : "禁用监测失败！"), "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return false;
             }
         }

@@ -2,8 +2,8 @@
 
 using System;
 using System.Windows.Forms;
-using MetarCommonSupport;
-using MetarCommonSupport.Controls.Wizard;
+using ObvarelCommonSupport;
+using ObvarelCommonSupport.Controls.Wizard;
 
 #endregion
 
@@ -332,12 +332,12 @@ namespace LorviRo.SysDataInit
 
                 #endregion
 
-                MetarMessageBox.Show("系统初始化完成！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                ObvarelMessageBox.Show("系统初始化完成！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception ex)
             {
                 Log.Error(ex);
-                MetarMessageBox.Show("系统初始化失败！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ObvarelMessageBox.Show("系统初始化失败！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             // Setting the flag before Close stops the closing handler from asking the user to
@@ -363,7 +363,7 @@ namespace LorviRo.SysDataInit
             // open.
             if (!bComplate)
             {
-                DialogResult dlgResult = MetarMessageBox.Show("确定退出系统初始化？"
+                DialogResult dlgResult = ObvarelMessageBox.Show("确定退出系统初始化？"
                                                      , "提示信息", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                 if (dlgResult == DialogResult.Cancel)
                 {

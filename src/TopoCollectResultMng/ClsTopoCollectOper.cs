@@ -1,4 +1,4 @@
-using MetarCommonSupport;
+using ObvarelCommonSupport;
 using System.Windows.Forms;
 
 namespace LorviRo.TopoCollectResultMng
@@ -180,7 +180,7 @@ namespace LorviRo.TopoCollectResultMng
         public static void ShowMessage(string message, MessageBoxIcon icon)
         {
             // The caption is fixed and only an OK button is offered.
-            MetarMessageBox.Show(message, "提示信息", MessageBoxButtons.OK, icon);
+            ObvarelMessageBox.Show(message, "提示信息", MessageBoxButtons.OK, icon);
         }
     }
 }

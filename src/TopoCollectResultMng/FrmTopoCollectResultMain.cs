@@ -1203,7 +1203,7 @@ namespace LorviRo.TopoCollectResultMng
                 string moStr = string.Format("RESID={0}$$id:{1}", residid, m_StringObjId);
                 object outobj = null;
                 string errmsg = null;
-                ClsGeneralInterface.ComponentArray[1].FunGeneralInterface("", 17, moStr, out outobj, out errmsg);
+                ObvarelGeneralResMng.ClsGeneralInterface.ComponentArray[1].FunGeneralInterface("", 17, moStr, out outobj, out errmsg);
                 // If the call returns no form, the cast or Show throws. The exception is caught
                 // below and written to the console.
                 Form subForm = (Form)outobj;

@@ -169,7 +169,7 @@ namespace LorviRo.TopoCollectResultMng
         private string strEquipType;//设备类型
         private string strVendor;//设备厂商
         private string strModel;//设备型号
-        private MetarCommonSupport.ComboBoxItem cbbDept;//设备所属结点
+        private ObvarelCommonSupport.ComboBoxItem cbbDept;//设备所属结点
         private bool bIsChecked;//标志为此设备是否被选中
 
         public string TaskId
@@ -333,7 +333,7 @@ namespace LorviRo.TopoCollectResultMng
                 }
             }
         }
-        public MetarCommonSupport.ComboBoxItem Dept
+        public ObvarelCommonSupport.ComboBoxItem Dept
         {
             set
             {
@@ -361,7 +361,7 @@ namespace LorviRo.TopoCollectResultMng
         /// </summary>
         public EquipItem()
         {
-            cbbDept = new MetarCommonSupport.ComboBoxItem();
+            cbbDept = new ObvarelCommonSupport.ComboBoxItem();
             cbbDept.Text = "请选择归属结点";
             cbbDept.Tag = "";
             cbbDept.Value = "";

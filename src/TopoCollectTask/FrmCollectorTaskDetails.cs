@@ -3,7 +3,7 @@ using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using MetarCommonSupport;
+using ObvarelCommonSupport;
 
 
 namespace LorviRo.TopoCollectTask

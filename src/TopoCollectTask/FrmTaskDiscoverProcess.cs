@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
 
-using MetarCommonSupport;
+using ObvarelCommonSupport;
 
 namespace LorviRo.TopoCollectTask
 {
@@ -322,13 +322,13 @@ namespace LorviRo.TopoCollectTask
             btnExit.Enabled = bCanClose;
         }
 
-        private MetarCommonSupport.IDBAgent _z_aOraAgent = null;
-        protected MetarCommonSupport.IDBAgent dbAgent
+        private ObvarelCommonSupport.IDBAgent _z_aOraAgent = null;
+        protected ObvarelCommonSupport.IDBAgent dbAgent
         {
             get
             {
                 // The agent is created lazily on first use and reused after that.
-                if (_z_aOraAgent == null) _z_aOraAgent = MetarCommonSupport.ClsDBAccess.CreateDBAgent();
+                if (_z_aOraAgent == null) _z_aOraAgent = ObvarelCommonSupport.ClsDBAccess.CreateDBAgent();
                 return _z_aOraAgent;
             }
         }
@@ -361,7 +361,7 @@ namespace LorviRo.TopoCollectTask
             // events.
             init();
             btnExit.Enabled = bCanClose;
-            MetarCommonSupport.ClsCommonFun.InitIcon(this);
+            ObvarelCommonSupport.ClsCommonFun.InitIcon(this);
             GetDataDetails();
             InitLsbMoreDetails();
             //定义事件
@@ -472,7 +472,7 @@ namespace LorviRo.TopoCollectTask
                 InitLsbMoreDetails();
                 lbPrgInfo.Text = "资源发现结束";
                 marqueeProgress.Visible = false;
-                MetarMessageBox.Show(taskName +" 的资源发现已完成！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                ObvarelMessageBox.Show(taskName +" 的资源发现已完成！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 timerCheck.Stop();
                 bCanClose = true;
                 btnExit.Enabled = bCanClose;
@@ -520,7 +520,7 @@ namespace LorviRo.TopoCollectTask
         }
         private void RefreshTakDiscover()
         {
-            grdTaskDiscProcess.DataSource = MetarCommonSupport.MetarIPAddress.ConvertTable(dt, new string[] { "equIPAdress" });
+            grdTaskDiscProcess.DataSource = ObvarelCommonSupport.ObvarelIPAddress.ConvertTable(dt, new string[] { "equIPAdress" });
         }
         #endregion
 

@@ -13,7 +13,7 @@ namespace LorviRo.TopoCollectTask
     /// </summary>
     public class SomeTime : System.Windows.Forms.UserControl, IGetStartTime
     {
-        private MetarCommonSupport.Controls.MetarDateTimePicker dtpSomeTime;
+        private ObvarelCommonSupport.Controls.MetarDateTimePicker dtpSomeTime;
         private DevExpress.XtraEditors.LabelControl labelControl1;
         private DevExpress.XtraEditors.LabelControl labelControl2;
 
@@ -54,7 +54,7 @@ namespace LorviRo.TopoCollectTask
 
         private void InitializeComponent()
         {
-            this.dtpSomeTime = new MetarCommonSupport.Controls.MetarDateTimePicker();
+            this.dtpSomeTime = new ObvarelCommonSupport.Controls.MetarDateTimePicker();
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
             this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
             this.SuspendLayout();
