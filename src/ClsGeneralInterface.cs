@@ -238,6 +238,14 @@ namespace LorviRo
                     ReturnObj = processFrm;
                     break;
 
+                // 进程监控（按应用/按服务器）界面-----------------------
+                case 12:
+                    ProcTaskMng.WindowState = FormWindowState.Normal;
+                    ProcTaskMng.Focus();
+                    ProcTaskMng.BringToFront();
+                    ProcTaskMng.Show();
+                    break;
+
                 // 系统参数配置界面-----------------------
                 case 13:
                     SystemParamsConf paramsFrm = new SystemParamsConf();

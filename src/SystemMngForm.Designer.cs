@@ -355,6 +355,7 @@ namespace LorviRo
             new DevExpress.XtraBars.LinkPersistInfo(this.barBtnAdd, true),
             new DevExpress.XtraBars.LinkPersistInfo(this.barBtnDel),
             new DevExpress.XtraBars.LinkPersistInfo(this.barBtnRefresh, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barLargeButtonItem6),
             new DevExpress.XtraBars.LinkPersistInfo(this.barBtnPerf, true),
             new DevExpress.XtraBars.LinkPersistInfo(this.barBtnAlarm),
             new DevExpress.XtraBars.LinkPersistInfo(this.barBtnConf),
@@ -516,8 +517,10 @@ namespace LorviRo
             // 
             // barLargeButtonItem6
             // 
-            this.barLargeButtonItem6.Caption = "barLargeButtonItem6";
+            this.barLargeButtonItem6.Caption = "查询";
             this.barLargeButtonItem6.Id = 9;
+            this.barLargeButtonItem6.LargeImageIndex = 11;
+            this.barLargeButtonItem6.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barBtnFind_ItemClick);
             this.barLargeButtonItem6.Name = "barLargeButtonItem6";
             // 
             // SystemMngForm
