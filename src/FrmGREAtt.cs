@@ -2696,7 +2696,7 @@ namespace LorviRo
 			}
 			try
 			{
-				ObvarelSnmp.ObvarelSnmpMng aSnmp = new ObvarelSnmp.ObvarelSnmpMng("192.168.6.39", "public");
+				ObvarelSnmp.ObvarelSnmpMng aSnmp = new ObvarelSnmp.ObvarelSnmpMng(ip, type);
 				bool agetTable = aSnmp.GetTableByOID(aOid, ref aSubTree);
 				if(aSubTree.Rows.Count>0)
 				{
@@ -2748,7 +2748,7 @@ namespace LorviRo
 					}
 					try
 					{
-						ObvarelSnmp.ObvarelSnmpMng aSnmp = new ObvarelSnmp.ObvarelSnmpMng("192.168.6.39", "public");
+						ObvarelSnmp.ObvarelSnmpMng aSnmp = new ObvarelSnmp.ObvarelSnmpMng(ip, type);
 						bool agetTable = aSnmp.GetTableByOID(aOid, ref aSubTree);
 						if(aSubTree.Rows.Count>0)
 						{

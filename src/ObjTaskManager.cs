@@ -1232,9 +1232,12 @@ namespace LorviRo
             }
             catch
             { }
-            // This must run on every path out of the try, including the early returns inside it.
-            // Without it the tree stops reacting to selection for the life of the control.
-            treeTaskRule.AfterSelect += treeTaskRule_AfterSelect;
+            finally
+            {
+                // This runs on every path out of the try, including the early returns inside it.
+                // Without it the tree stops reacting to selection for the life of the control.
+                treeTaskRule.AfterSelect += treeTaskRule_AfterSelect;
+            }
         }
 
 

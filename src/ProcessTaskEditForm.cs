@@ -55,8 +55,8 @@ namespace LorviRo {
 			comMoniteType.SelectedIndex = task.CollectMode;
             InitServerIP();
             cbbSeverIp.SelectedItem = task.ServerIp;
-			comPeriod.SelectedItem = task.MonitorPeriod.ToString();
 			comUnit.SelectedIndex = task.MonitorUnit;
+			comPeriod.SelectedItem = task.MonitorPeriod.ToString();
 
 			InitProcessNodeByApp(allProcess);
 

@@ -381,12 +381,8 @@ namespace LorviRo
 			// reload would clear them.
 			SetComboBox(strResTyp,cbbAlarmType);
 
+			// The entity items' Value is the plain object id, the same value that is saved.
 			string strObj_id = stResponseAction.obj_idValue;
-			// Entity values are stored as the object id with the third '='-separated part of
-			// server_id appended in parentheses, e.g. "a=b=c" with id "X" gives "X(c)". The combo
-			// values are expected in that same form, and server_id needs at least three parts.
-			string[] strSepArray	= stResponseAction.server_id.Split('=');
-			strObj_id		= strObj_id + "("+strSepArray[2]+")";
 			SetComboBox(strObj_id,cbbAlarmEntity);
 
 			string strCasue = stResponseAction.alarm_causeValue;

@@ -2,17 +2,20 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using HostModules;
 using ObvarelCommonSupport;
 
 namespace LorviRo.Tests
 {
-    /// <summary>Answers the message boxes and dialogs a form opens while a test drives it.</summary>
+    /// <summary>Answers the message boxes and drives the dialogs a form opens while a test runs it.</summary>
     internal sealed class Dialogs : IDisposable
     {
         private readonly Timer timer = new Timer();
         private readonly Queue<DialogResult> answers;
         private readonly HashSet<Form> known;
+        private readonly Dictionary<Type, Action<Form>> handlers = new Dictionary<Type, Action<Form>>();
         public readonly List<string> Texts = new List<string>();
 
         private Dialogs(IEnumerable<DialogResult> answers)
@@ -24,12 +27,18 @@ namespace LorviRo.Tests
             timer.Start();
         }
 
+        /// <summary>Message boxes get these answers in turn, then OK.</summary>
         public static Dialogs Answer(params DialogResult[] answers)
         {
             return new Dialogs(answers);
         }
 
-        public Func<Form, bool> Handler;
+        /// <summary>A modal form of type T is handed to the action instead of being answered.</summary>
+        public Dialogs On<T>(Action<T> action) where T : Form
+        {
+            handlers[typeof(T)] = f => action((T)f);
+            return this;
+        }
 
         private void Tick(object sender, EventArgs e)
         {
@@ -38,17 +47,26 @@ namespace LorviRo.Tests
                 if (known.Contains(form) || !form.Visible || !form.Modal)
                     continue;
                 known.Add(form);
-                if (Handler != null && Handler(form))
+                Action<Form> handler;
+                if (handlers.TryGetValue(form.GetType(), out handler))
+                {
+                    // Run outside the tick: Mono does not tick a timer again while its handler runs,
+                    // and the handler's clicks may open message boxes of their own.
+                    Form target = form;
+                    form.BeginInvoke(new MethodInvoker(() => handler(target)));
                     continue;
+                }
                 Texts.Add(Text(form));
                 form.DialogResult = answers.Count > 0 ? answers.Dequeue() : DialogResult.OK;
             }
         }
 
+        public string All { get { return string.Join("|", Texts); } }
+
         /// <summary>A message box's text: Mono draws it itself and keeps it in a private field.</summary>
         private static string Text(Form form)
         {
-            System.Reflection.FieldInfo field = form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            FieldInfo field = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
             return field != null ? (string)field.GetValue(form) : form.Text;
         }
 
@@ -59,13 +77,107 @@ namespace LorviRo.Tests
         }
     }
 
+    /// <summary>Reaches a form's own controls and handlers, as a user's clicks would.</summary>
+    internal static class Ui
+    {
+        private const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
+        public static T Get<T>(object owner, string name)
+        {
+            for (Type t = owner.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, All);
+                if (f != null)
+                    return (T)f.GetValue(owner);
+                PropertyInfo p = t.GetProperty(name, All);
+                if (p != null)
+                    return (T)p.GetValue(owner, null);
+            }
+            throw new MissingMemberException(owner.GetType().Name, name);
+        }
+
+        public static object Call(object owner, string method, params object[] args)
+        {
+            for (Type t = owner.GetType(); t != null; t = t.BaseType)
+            {
+                MethodInfo m = t.GetMethods(All).FirstOrDefault(x => x.Name == method && x.GetParameters().Length == args.Length);
+                if (m != null)
+                    return m.Invoke(owner, args);
+            }
+            throw new MissingMethodException(owner.GetType().Name, method);
+        }
+
+        /// <summary>Clicks a toolbar or menu item of the form, as the user does.</summary>
+        public static void Click(object form, string item)
+        {
+            object barItem = Get<object>(form, item);
+            Call(barItem, "OnClick");
+            Application.DoEvents();
+        }
+
+        public static void Click(Control button)
+        {
+            ((Button)button).PerformClick();
+            Application.DoEvents();
+        }
+
+        public static void Show(Form form)
+        {
+            form.Show();
+            Application.DoEvents();
+        }
+    }
+
+    /// <summary>Joins the plug-in to the host-module stand-ins the way the host does, and calls it.</summary>
+    internal static class Plugin
+    {
+        public static readonly IFunGeneralInterface[] Components =
+        {
+            new ClsGeneralInterface(), new ResourceModule(), new RefreshModule(), new AlarmModule(), new PerformanceModule()
+        };
+
+        static Plugin()
+        {
+            foreach (IFunGeneralInterface component in Components)
+                component.SetComponentArray(Components);
+            ObvarelGeneralResMng.ClsGeneralInterface.ComponentArray = Components;
+        }
+
+        public static object Open(int funIndex, object argument, out string err)
+        {
+            object ret;
+            Components[0].FunGeneralInterface("", funIndex, argument, out ret, out err);
+            Application.DoEvents();
+            return ret;
+        }
+
+        public static object Open(int funIndex, object argument = null)
+        {
+            string err;
+            object ret = Open(funIndex, argument, out err);
+            Xunit.Assert.Equal("", err);
+            return ret;
+        }
+
+        public static T OpenForm<T>(int funIndex, object argument = null) where T : Form
+        {
+            object ret = Open(funIndex, argument);
+            T form = ret as T ?? Application.OpenForms.OfType<T>().Last();
+            Ui.Show(form);
+            return form;
+        }
+    }
+
     internal static class Db
     {
         public static IDBAgent Agent { get { return ClsDBAccess.CreateDBAgent(); } }
 
-        public static int Exec(string sql)
+        public static int Exec(params string[] sqls)
         {
-            return Agent.ExeNonQuery(sql);
+            int n = 0;
+            foreach (string sql in sqls)
+                n += Agent.ExeNonQuery(sql);
+            return n;
         }
 
         public static DataTable Query(string sql)
@@ -77,6 +189,26 @@ namespace LorviRo.Tests
         {
             DataTable dt = Query(sql);
             return dt.Rows.Count == 0 ? null : dt.Rows[0][0].ToString();
+        }
+
+        public static int Count(string table, string where = "1=1")
+        {
+            return Convert.ToInt32(Scalar("select count(*) from " + table + " where " + where));
+        }
+
+        /// <summary>A collection server on this machine and a few managed objects, the user's own data.</summary>
+        public static void Objects()
+        {
+            Exec("delete from conf_pc_server", "delete from conf_unix_server", "delete from conf_ne", "delete from conf_network_link",
+                "delete from topo_net_node", "delete from conf_process", "delete from conf_services", "delete from conf_ne_port",
+                "insert into topo_net_node(node_id,user_label) values('01','总部')",
+                "insert into topo_net_node(node_id,user_label) values('0101','机房')",
+                "insert into conf_pc_server(id,user_label,ip,ne_belong,is_alive,property,community) values('$SUBNET=127.0.0.0$SERVER=127.0.0.1','采集服务器','127.0.0.1',1,1,'0101','public')",
+                "insert into conf_unix_server(id,user_label,ip,ne_belong,is_alive,property,community) values('$SUBNET=127.0.0.0$SERVER=127.0.0.2','UNIX服务器','127.0.0.2',0,1,'0101','public')",
+                "insert into conf_ne(id,user_label,ip,property) values('$SUBNET=10.0.0.0$ROUTER=10.0.0.1','路由器一','10.0.0.1','0101')",
+                "insert into conf_ne(id,user_label,ip,property) values('$SUBNET=10.0.0.0$ROUTER=10.0.0.2','路由器二','10.0.0.2','0101')",
+                "insert into conf_network_link(id,user_label) values('$LINK=1','链路一')",
+                "insert into conf_network_link(id,user_label) values('$LINK=2','链路二')");
         }
     }
 }

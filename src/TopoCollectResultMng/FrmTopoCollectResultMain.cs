@@ -254,9 +254,8 @@ namespace LorviRo.TopoCollectResultMng
 
         public void SetSelectNode(string strTaskId, string strTime)
         {
-            // Child run nodes exist only after a task has been expanded. A task that was never
-            // expanded holds only the "loading" placeholder, whose string Tag fails the
-            // TopoCollectResultEntry cast, so no run under it can match here.
+            // Child run nodes exist only after a task has been expanded, so the matching task is
+            // expanded (BeforeExpand loads its runs) before they are looked through.
             treeTask.CollapseAll();
 
             if (string.IsNullOrEmpty(strTaskId) || string.IsNullOrEmpty(strTime))
@@ -284,6 +283,7 @@ namespace LorviRo.TopoCollectResultMng
                     if (type < 0)
                         continue;
 
+                    ParentNode.Expanded = true;
                     for (int j = 0; j < ParentNode.Nodes.Count; j++)
                     {
                         TreeListNode node = ParentNode.Nodes[j];

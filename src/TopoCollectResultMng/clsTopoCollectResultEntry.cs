@@ -301,11 +301,10 @@ namespace LorviRo.TopoCollectResultMng
         }
         public string Vendor
         {
-            // Unlike the other setters, this one stores a translated name instead of the value
-            // passed in, so reading Vendor back never returns the original id.
+            // The result query already gives the vendor's name (sys_vendor_info.vendor_name).
             set
             {
-                strVendor = ClsTopoCollectOper.GetVendorNameById(value);//设备厂商ID，翻译成名称
+                strVendor = value;
 
             }
             get

@@ -523,8 +523,7 @@ namespace LorviRo.TopoCollectTask
             TopoUpdateEntry topoUpdateEntry = (TopoUpdateEntry)cbi.Tag;
             string taskId = topoUpdateEntry.ID;
             string taskName = topoUpdateEntry.Name;
-            // The dialog is only a confirmation. Whatever the answer, the code below marks the
-            // task stopped in dict and resets the buttons.
+            // Answering No leaves the task running and its buttons as they are.
             if (ShowQuesTionMsg("所选任务将被停止运行,是否继续？") == DialogResult.Yes)
             {
                 MsgTransceiver.Instance.SendMessageToTopoToStopTask(taskId, "1");
@@ -534,6 +533,7 @@ namespace LorviRo.TopoCollectTask
             {
                 this.barBtnRun.Enabled = false;
                 this.barBtnStop1.Enabled = true;
+                return;
             }
             ObvarelMessageBox.Show("停止资源发现任务" + topoUpdateEntry.Name);
 
