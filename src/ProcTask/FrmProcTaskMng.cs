@@ -73,6 +73,11 @@ namespace LorviRo.ProcTask
                 gridViewProc.ExpandAllGroups();
                 SetStartStopStatus();
             }
+            catch (Exception ex)
+            {
+                // A query the database cannot run leaves the grid empty, as in FrmAppProcTask.
+                Console.WriteLine(ex.Message);
+            }
             finally
             {
                 gridViewProc.EndSort();
