@@ -25,7 +25,11 @@ namespace LorviRo.Tests
             timer.Interval = 50;
             timer.Tick += Tick;
             timer.Start();
+            active.Add(this);
         }
+
+        // Only the innermost scope answers: a dialog's handler may open a scope of its own.
+        private static readonly List<Dialogs> active = new List<Dialogs>();
 
         /// <summary>Message boxes get these answers in turn, then OK.</summary>
         public static Dialogs Answer(params DialogResult[] answers)
@@ -42,6 +46,8 @@ namespace LorviRo.Tests
 
         private void Tick(object sender, EventArgs e)
         {
+            if (active.LastOrDefault() != this)
+                return;
             foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
             {
                 if (known.Contains(form) || !form.Visible || !form.Modal)
@@ -50,10 +56,25 @@ namespace LorviRo.Tests
                 Action<Form> handler;
                 if (handlers.TryGetValue(form.GetType(), out handler))
                 {
-                    // Run outside the tick: Mono does not tick a timer again while its handler runs,
-                    // and the handler's clicks may open message boxes of their own.
-                    Form target = form;
-                    form.BeginInvoke(new MethodInvoker(() => handler(target)));
+                    // Mono does not tick a timer again while its handler runs, and the handler's
+                    // clicks may open message boxes: a second timer answers those meanwhile.
+                    Timer helper = new Timer();
+                    helper.Interval = 50;
+                    helper.Tick += Tick;
+                    helper.Start();
+                    try
+                    {
+                        handler(form);
+                    }
+                    catch (Exception ex)
+                    {
+                        failure = ex;
+                        form.DialogResult = DialogResult.Cancel;
+                    }
+                    finally
+                    {
+                        helper.Dispose();
+                    }
                     continue;
                 }
                 Texts.Add(Text(form));
@@ -70,10 +91,15 @@ namespace LorviRo.Tests
             return field != null ? (string)field.GetValue(form) : form.Text;
         }
 
+        private Exception failure;
+
         public void Dispose()
         {
+            active.Remove(this);
             timer.Stop();
             timer.Dispose();
+            if (failure != null)
+                throw new Exception("a dialog's handler failed", failure);
         }
     }
 
@@ -138,6 +164,31 @@ namespace LorviRo.Tests
 
         static Plugin()
         {
+            // A message box that no test answers would hang the run: close it after a while, so
+            // the test fails on its assertions instead.
+            System.Threading.Thread watchdog = new System.Threading.Thread(() =>
+            {
+                Dictionary<Form, DateTime> seen = new Dictionary<Form, DateTime>();
+                while (true)
+                {
+                    System.Threading.Thread.Sleep(1000);
+                    try
+                    {
+                        foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                        {
+                            if (!seen.ContainsKey(form))
+                                seen[form] = DateTime.Now;
+                            else if (DateTime.Now - seen[form] > TimeSpan.FromSeconds(20))
+                                form.BeginInvoke(new MethodInvoker(() => form.DialogResult = DialogResult.Cancel));
+                        }
+                    }
+                    catch (InvalidOperationException)
+                    {
+                    }
+                }
+            });
+            watchdog.IsBackground = true;
+            watchdog.Start();
             foreach (IFunGeneralInterface component in Components)
                 component.SetComponentArray(Components);
             ObvarelGeneralResMng.ClsGeneralInterface.ComponentArray = Components;

@@ -16,6 +16,25 @@ namespace DevExpress.XtraEditors
 
     public class XtraForm : Form
     {
+        /// <summary>A dialog that disposes itself ends its ShowDialog, as it does on Windows. Mono's
+        /// modal loop never ends once the dialog's handle is gone, so the loop is ended first and
+        /// the form disposed after it.</summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && Modal && Visible && IsHandleCreated)
+            {
+                if (!disposeWhenHidden)
+                {
+                    disposeWhenHidden = true;
+                    VisibleChanged += (s, e) => { if (!Visible) Dispose(); };
+                    DialogResult = DialogResult.Cancel;
+                }
+                return;
+            }
+            base.Dispose(disposing);
+        }
+
+        private bool disposeWhenHidden;
     }
 
     public class XtraUserControl : UserControl

@@ -1,0 +1,135 @@
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraBars.Docking;
+using DevExpress.XtraEditors;
+using Xunit;
+
+namespace LorviRo.Tests
+{
+    /// <summary>Function 1: servers by category, properties, thresholds, SNMP lists, find and delete.</summary>
+    public class SystemManagementJob
+    {
+        internal const string Server = MonitoringJobs.Server;
+
+        internal static void TwoServersWithCategories()
+        {
+            MonitoringJobs.ProcessesAndServices();
+            Db.Exec("delete from perf_conf_threshold", "delete from conf_task", "delete from conf_task_info",
+                "insert into conf_ne_port(id,user_label,server_id) values('" + Server + "$PORT=eth0','eth0','" + Server + "')",
+                "insert into conf_ne_port(id,user_label,server_id) values('$SUBNET=127.0.0.0$SERVER=127.0.0.2$PORT=eth0','eth0','$SUBNET=127.0.0.0$SERVER=127.0.0.2')");
+        }
+
+        private static TreeNode ServerNode(TreeView tree)
+        {
+            return tree.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text.Contains("127.0.0.1"));
+        }
+
+        [Fact]
+        public void ServersByCategory_Toggles_Find_Delete()
+        {
+            TwoServersWithCategories();
+            SystemMngForm form = (SystemMngForm)Plugin.Open(1);
+            Ui.Show(form);
+            TreeView tree = Ui.Get<TreeView>(form, "treeView1");
+            ListView list = Ui.Get<ListView>(form, "listView1");
+            Assert.Equal(2, tree.Nodes[0].Nodes.Count);
+            Assert.Equal(2, list.Items.Count);
+
+            TreeNode server = ServerNode(tree);
+            server.Expand();
+            Assert.Equal(new[] { "端口[1]", "进程[3]", "服务[3]" }, server.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            tree.SelectedNode = server.Nodes[1];
+            Assert.Equal(new[] { "bash", "cron", "sshd" }, list.Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(t => t));
+
+            Ui.Click(form, "barBtnPerf");
+            Ui.Click(form, "barBtnConf");
+            Assert.True(Ui.Get<DockPanel>(form, "dcPnlPerf").Visible && Ui.Get<DockPanel>(form, "dcPnlPrope").Visible);
+            Ui.Click(form, "barBtnPerf");
+            Assert.False(Ui.Get<DockPanel>(form, "dcPnlPerf").Visible);
+
+            Ui.Click(form, "barLargeButtonItem6");
+            AssetQueryForm find = Application.OpenForms.OfType<AssetQueryForm>().Last();
+            Ui.Get<ComboBoxEdit>(find, "cboCon").SelectedIndex = 0;
+            Ui.Get<TextEdit>(find, "txtName").Text = "采集";
+            using (Dialogs.Answer())
+                Ui.Click(Ui.Get<Control>(find, "btnNext"));
+            Assert.Contains("127.0.0.1", tree.SelectedNode.Text);
+            find.Close();
+
+            tree.SelectedNode = ServerNode(tree);
+            tree.Focus();
+            using (Dialogs d = Dialogs.Answer(DialogResult.Yes))
+            {
+                Ui.Click(form, "barBtnDel");
+                Assert.Contains("删除成功", d.All);
+            }
+            Assert.Equal(0, Db.Count("conf_pc_server"));
+            Assert.Equal(0, Db.Count("conf_process", "server_id='" + Server + "'") + Db.Count("conf_ne_port", "server_id='" + Server + "'"));
+            Assert.Equal(1, Db.Count("conf_ne_port"));
+            form.Close();
+        }
+
+        [Fact]
+        public void Properties_BasicInformationThresholdsAndSnmpLists()
+        {
+            TwoServersWithCategories();
+            Db.Exec("insert into conf_task(task_id,task_name,collect_mode,collect_port,collect_time,period,period_unit,resid,istemplet,isvalid,server_ip) values('C1','$TASK=服务器','1','161','0 0 0/1 * * ?',1,'小时','01020201',0,0,'127.0.0.1')");
+            SystemMngForm form = (SystemMngForm)Plugin.Open(1);
+            Ui.Show(form);
+            TreeView tree = Ui.Get<TreeView>(form, "treeView1");
+            tree.SelectedNode = ServerNode(tree);
+            int processes = 0, software = 0, services = -1, thresholds = 0;
+            using (Dialogs d = Dialogs.Answer().On<FrmGREAtt>(dlg =>
+            {
+                TextEdit label = Ui.Get<Control>(dlg, "ctrls").Controls.OfType<TextEdit>().First(t => (string)t.Tag == "user_label");
+                Assert.Equal("采集服务器", label.Text);
+                DevExpress.XtraTab.XtraTabControl tabs = Ui.Get<DevExpress.XtraTab.XtraTabControl>(dlg, "tabControl");
+                tabs.SelectedTabPageIndex = 1;
+                string said;
+                using (Dialogs inner = Dialogs.Answer().On<FrmGREAttPerfAdd>(add =>
+                {
+                    Ui.Get<ComboBoxEdit>(add, "cmbTendName").SelectedIndex = 0;
+                    Ui.Get<ComboBoxEdit>(add, "cmbTendUp").SelectedIndex = 0;
+                    Ui.Get<TextEdit>(add, "tbValue1").Text = "90";
+                    Ui.Get<TextEdit>(add, "tbValue2").Text = "80";
+                    Ui.Get<TextEdit>(add, "tbValue3").Text = "70";
+                    Ui.Get<TextEdit>(add, "tbValue4").Text = "60";
+                    Ui.Click(Ui.Get<Control>(add, "btAdd"));
+                }))
+                {
+                    Ui.Click(Ui.Get<Control>(dlg, "buttonAddPerf"));
+                    said = inner.All;
+                }
+                Assert.True(1 == Db.Count("perf_conf_threshold"), said);
+                ListView thresholdList = Ui.Get<ListView>(dlg, "listView1");
+                thresholds = thresholdList.Items.Count;
+                thresholdList.Items[0].Selected = true;
+                Ui.Call(dlg, "listView1_SelectedIndexChanged", null, null);
+                using (Dialogs.Answer())
+                    Ui.Click(dlg, "barBtnDelSelLabel");
+
+                tabs.SelectedTabPageIndex = 2;
+                processes = Ui.Get<ListView>(dlg, "listViewEx1").Items.Cast<ListViewItem>().Count(i => i.Text == "snmpd");
+                tabs.SelectedTabPageIndex = 4;
+                software = Ui.Get<ListView>(dlg, "ListViewEx3").Items.Count;
+                tabs.SelectedTabPageIndex = 3;
+                services = Ui.Get<ListView>(dlg, "listViewEx2").Items.Count;
+
+                tabs.SelectedTabPageIndex = 0;
+                label.Text = "采集服务器一";
+                Ui.Click(Ui.Get<Control>(dlg, "btnEdit"));
+            }))
+            {
+                Ui.Click(form, "barBtnLeftConf");
+                Assert.Contains("修改成功", d.All);
+            }
+            Assert.Equal(1, thresholds);
+            Assert.Equal(0, Db.Count("perf_conf_threshold"));
+            Assert.Equal(1, processes);
+            Assert.True(software > 0);
+            Assert.Equal(0, services);
+            Assert.Equal("采集服务器一", Db.Scalar("select user_label from conf_pc_server where id='" + Server + "'"));
+            form.Close();
+        }
+    }
+}
