@@ -1,0 +1,93 @@
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml;
+using DevExpress.XtraEditors;
+using ObvarelCommonSupport;
+using Xunit;
+
+namespace LorviRo.Tests
+{
+    /// <summary>Function 13: system parameters and alarm sounds; and the start's own path.</summary>
+    public class ParametersAndAlarmsJobs
+    {
+        private static SystemParamsConf OpenParameters()
+        {
+            Plugin.Open(13);
+            return Application.OpenForms.OfType<SystemParamsConf>().Last();
+        }
+
+        [Fact]
+        public void SystemParameters_ShowApplyAndSoundFiles()
+        {
+            Db.Exec("update system_config set param_value='90' where param_id=13");
+            SystemParamsConf form = OpenParameters();
+            Assert.Equal("smtp.example.com", Ui.Get<TextEdit>(form, "teMailServer").Text);
+            Assert.Equal("90", Ui.Get<SpinEdit>(form, "seHistoryAlarm").Text);
+
+            Ui.Get<SpinEdit>(form, "seHistoryAlarm").EditValue = "120";
+            Ui.Get<TextEdit>(form, "teL1File").EditValue = "/usr/share/sounds/critical.wav";
+            using (Dialogs.Answer())
+                Ui.Click(Ui.Get<Control>(form, "sbApply"));
+            Assert.Equal("120", Db.Scalar("select param_value from system_config where param_id=13"));
+            XmlDocument sounds = new XmlDocument();
+            sounds.Load("AlarmSoundURL.xml");
+            Assert.Equal("/usr/share/sounds/critical.wav", sounds.SelectSingleNode("/url/critical").InnerText);
+            Assert.Equal("/usr/share/sounds/critical.wav", ClsCommonVar.AlarmLevel_1_SoundFile);
+
+            using (Dialogs d = Dialogs.Answer())
+            {
+                Ui.Click(Ui.Get<Control>(form, "sbOK"));
+                Assert.Equal("系统运行参数设置成功！", d.All);
+            }
+            Assert.True(form.IsDisposed || !form.Visible);
+            sounds.SelectSingleNode("/url/critical").InnerText = "";
+            sounds.Save("AlarmSoundURL.xml");
+        }
+
+        [Fact]
+        public void ParameterChecks_RefuseABadMailAddressAndALockOverADay()
+        {
+            SystemParamsConf form = OpenParameters();
+            Ui.Get<TextEdit>(form, "teMailAddr").EditValue = "not-an-address";
+            using (Dialogs d = Dialogs.Answer())
+            {
+                Ui.Click(Ui.Get<Control>(form, "sbApply"));
+                Assert.Equal("请输入合法的告警前转邮件地址！", d.All);
+            }
+            Assert.Equal("alarm@example.com", Db.Scalar("select param_value from system_config where param_id=8"));
+            form.Close();
+
+            SystemParamsConf.reNewSystemLockingTimer listener = minutes => { };
+            SystemParamsConf.reNewSystemLockingTimerIndication += listener;
+            try
+            {
+                form = OpenParameters();
+                Ui.Get<SpinEdit>(form, "seUIAutoLock").EditValue = "2000";
+                using (Dialogs d = Dialogs.Answer())
+                {
+                    Ui.Click(Ui.Get<Control>(form, "sbApply"));
+                    Assert.Equal("锁定系统时间应小于1天，请重新设置！", d.All);
+                }
+                Assert.Equal("30", Db.Scalar("select param_value from system_config where param_id=4"));
+                form.Close();
+            }
+            finally
+            {
+                SystemParamsConf.reNewSystemLockingTimerIndication -= listener;
+            }
+        }
+
+        [Fact]
+        public void TheStartsPath_UnknownNumberGivesItsTextAndAFunctionReturnsItsForm()
+        {
+            string err;
+            Assert.Null(Plugin.Open(99, null, out err));
+            Assert.Equal("序号为99的方法未处理", err);
+            Assert.Same(ClsGeneralInterface.GlobalComponentArray, Plugin.Components);
+            Form form = (Form)Plugin.Open(9, null, out err);
+            Assert.IsType<EquipCollectionTask>(form);
+            Assert.Equal("", err);
+            form.Close();
+        }
+    }
+}
