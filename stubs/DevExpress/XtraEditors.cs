@@ -21,20 +21,30 @@ namespace DevExpress.XtraEditors
         /// the form disposed after it.</summary>
         protected override void Dispose(bool disposing)
         {
-            if (disposing && Modal && Visible && IsHandleCreated)
+            if (disposing && Modal && IsHandleCreated)
             {
-                if (!disposeWhenHidden)
+                if (afterModal == null)
                 {
-                    disposeWhenHidden = true;
-                    VisibleChanged += (s, e) => { if (!Visible) Dispose(); };
-                    DialogResult = DialogResult.Cancel;
+                    if (DialogResult == DialogResult.None)
+                        DialogResult = DialogResult.Cancel;
+                    afterModal = new Timer();
+                    afterModal.Interval = 10;
+                    afterModal.Tick += (s, e) =>
+                    {
+                        if (!Modal)
+                        {
+                            afterModal.Dispose();
+                            Dispose();
+                        }
+                    };
+                    afterModal.Start();
                 }
                 return;
             }
             base.Dispose(disposing);
         }
 
-        private bool disposeWhenHidden;
+        private Timer afterModal;
     }
 
     public class XtraUserControl : UserControl
