@@ -1,0 +1,169 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using LorviRo.TopoCollectTask;
+using Xunit;
+
+namespace LorviRo.Tests
+{
+    /// <summary>Functions 34, 35 and 43: discovery tasks, discovery results and the initialisation wizard.</summary>
+    public class TopologyJobs
+    {
+        private static void Range(string start, string end)
+        {
+            Form dlg = Application.OpenForms.OfType<FrmIPSegmentSelect>().Last();
+            Ui.Get<TextEdit>(dlg, "txtStartIP").Text = start;
+            Ui.Get<TextEdit>(dlg, "txtEndIP").Text = end;
+            Ui.Click(Ui.Get<Control>(dlg, "btnOK"));
+        }
+
+        private static void FillTask(FrmTopoUpdate dlg, string name)
+        {
+            Ui.Get<TextEdit>(dlg, "txtTaskName").Text = name;
+            Ui.Get<PopupContainerEdit>(dlg, "popupdicType").Text = "三层发现(路由表)";
+            Ui.Get<ComboBoxEdit>(dlg, "cmbServerList").Text = "127.0.0.1";
+            Ui.Get<Control>(dlg, "txtRootIP").Text = "10.0.0.1";
+        }
+
+        [Fact]
+        public void DiscoveryTasks_AddEditEnableRunStopDetailsLogDelete()
+        {
+            Db.Objects();
+            Db.Exec("delete from topo_collector_task", "delete from topo_collector_log",
+                "insert into topo_collector_task(task_id,task_name,server_id,ip_scope,run_type,is_enable) values('X1','已启用','127.0.0.1','10.1.0.1-10.1.0.9','0','1')");
+            TopoCollectionTask form = (TopoCollectionTask)Plugin.Open(34);
+            Ui.Show(form);
+            using (Dialogs d = Dialogs.Answer().On<FrmTopoUpdate>(dlg =>
+            {
+                FillTask(dlg, "机房发现");
+                using (Dialogs.Answer().On<FrmIPSegmentSelect>(r => Range("10.0.0.1", "10.0.0.254")))
+                    Ui.Click(Ui.Get<Control>(dlg, "btnAdd"));
+                using (Dialogs.Answer().On<FrmIPSegmentSelect>(r => Range("10.0.1.1", "10.0.1.254")))
+                    Ui.Click(Ui.Get<Control>(dlg, "btnAdd"));
+                Ui.Click(Ui.Get<Control>(dlg, "btnOK"));
+            }))
+            {
+                Ui.Click(form, "barBtnAdd");
+                Assert.Contains("成功", d.All);
+            }
+            DataRow row = Db.Query("select * from topo_collector_task where task_name='机房发现'").Rows[0];
+            Assert.Equal("10.0.0.1-10.0.0.254$10.0.1.1-10.0.1.254", row["ip_scope"]);
+            Assert.Equal("L31", row["collector_type"]);
+            string id = row["task_id"].ToString();
+
+            ImageListBoxControl list = Ui.Get<ImageListBoxControl>(form, "lstTask");
+            Func<string, int> index = name => Enumerable.Range(0, list.ItemCount).First(i => list.Items[i].ToString() == name);
+            list.SelectedIndex = index("机房发现");
+            using (Dialogs.Answer().On<FrmTopoUpdate>(dlg =>
+            {
+                Ui.Get<MemoEdit>(dlg, "meRemark").Text = "每日";
+                Ui.Click(Ui.Get<Control>(dlg, "btnOK"));
+            }))
+                Ui.Click(form, "barBtnUpdate");
+            Assert.Equal("每日", Db.Scalar("select remark from topo_collector_task where task_id='" + id + "'"));
+
+            list.SelectedIndex = index("机房发现");
+            using (Dialogs d = Dialogs.Answer())
+            {
+                Ui.Click(form, "barBtnStartUsing");
+                Assert.Contains("已存在启用任务", d.All);
+            }
+            Db.Exec("update topo_collector_task set is_enable='0' where task_id='X1'");
+            using (Dialogs.Answer())
+                Ui.Click(form, "barBtnStartUsing");
+            Assert.Equal("1", Db.Scalar("select is_enable from topo_collector_task where task_id='" + id + "'"));
+
+            using (Dialogs d = Dialogs.Answer())
+            {
+                Ui.Click(form, "barBtnRun");
+                DateTime end = DateTime.Now.AddSeconds(10);
+                while (!d.All.Contains("成功") && DateTime.Now < end)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+                Assert.Contains("成功", d.All);
+            }
+            using (Dialogs d = Dialogs.Answer(DialogResult.Yes))
+            {
+                Ui.Click(form, "barBtnStop1");
+                Assert.Contains("停止资源发现任务机房发现", d.All);
+            }
+            using (Dialogs.Answer().On<FrmTaskDiscoverProcess>(dlg => dlg.Close()))
+                Ui.Click(form, "barBtnSeeDetails");
+            Db.Exec("insert into topo_collector_log(task_id,operator,execute_time,finish_time,add_deceive_sum,update_deceive_sum,delete_deceive_sum) values('" + id + "','admin',to_date('2010-05-03 14:05:06','x'),to_date('2010-05-03 14:15:06','x'),3,1,0)");
+            int logRows = -1;
+            using (Dialogs.Answer().On<FrmCollectorTaskLogInfo>(dlg =>
+            {
+                logRows = Ui.Get<ListView>(dlg, "lvLog").Items.Count;
+                dlg.Close();
+            }))
+                Ui.Click(form, "barBtnSeeLogInfo");
+            Assert.Equal(1, logRows);
+
+            using (Dialogs.Answer())
+                Ui.Click(form, "barBtnStartUsing");
+            Assert.Equal("0", Db.Scalar("select is_enable from topo_collector_task where task_id='" + id + "'"));
+            list.SelectedIndex = index("机房发现");
+            using (Dialogs.Answer())
+                Ui.Click(form, "barBtnDel");
+            Assert.Equal(0, Db.Count("topo_collector_task", "task_id='" + id + "'"));
+            form.Close();
+        }
+
+        [Fact]
+        public void ATaskWithoutRangeOrARangeEndingBeforeItsStart_GivesItsMessageAndSavesNothing()
+        {
+            Db.Objects();
+            Db.Exec("delete from topo_collector_task");
+            TopoCollectionTask form = (TopoCollectionTask)Plugin.Open(34);
+            Ui.Show(form);
+            string rangeMessage = null;
+            using (Dialogs d = Dialogs.Answer().On<FrmTopoUpdate>(dlg =>
+            {
+                FillTask(dlg, "无范围");
+                using (Dialogs inner = Dialogs.Answer().On<FrmIPSegmentSelect>(r =>
+                {
+                    using (Dialogs check = Dialogs.Answer())
+                    {
+                        Range("10.0.0.9", "10.0.0.1");
+                        rangeMessage = check.All;
+                    }
+                    r.Close();
+                }))
+                    Ui.Click(Ui.Get<Control>(dlg, "btnAdd"));
+                Ui.Click(Ui.Get<Control>(dlg, "btnOK"));
+                dlg.Close();
+            }))
+            {
+                Ui.Click(form, "barBtnAdd");
+                Assert.Equal("资源发现的IP段为空，请重新输入！", d.All);
+            }
+            Assert.Equal("起始IP不能大于结束IP！", rangeMessage);
+            Assert.Equal(0, Db.Count("topo_collector_task"));
+            form.Close();
+        }
+
+        [Fact]
+        public void SchedulesBecomeCron_AndTheIpScopeIsText()
+        {
+            using (FrmTopoUpdate dlg = new FrmTopoUpdate())
+            {
+                TopoUpdateEntry entry = new TopoUpdateEntry("T");
+                entry.RunType = "0";
+                entry.StartTime = "2:30:00";
+                Assert.Equal("0 30 2 * * ? *", Ui.Call(dlg, "ConvertTimeToQuartz", entry));
+                entry.RunType = "1";
+                entry.StartTime = "3:2:30:00";
+                Assert.Equal("0 30 2 ? * 3 *", Ui.Call(dlg, "ConvertTimeToQuartz", entry));
+                DataTable scope = (DataTable)Ui.Call(dlg, "GetDataSource", "10.0.0.1-10.0.0.9$10.0.1.1-10.0.1.9");
+                Assert.Equal(2, scope.Rows.Count);
+                Ui.Get<DevExpress.XtraGrid.GridControl>(dlg, "grdCtrIP").DataSource = scope;
+                Ui.Get<DataTable>(dlg, "dtIP").Merge(scope);
+                Assert.Equal("10.0.0.1-10.0.0.9$10.0.1.1-10.0.1.9", dlg.GetIPScope());
+            }
+        }
+    }
+}
