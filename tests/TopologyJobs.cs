@@ -167,3 +167,56 @@ namespace LorviRo.Tests
         }
     }
 }
+
+namespace LorviRo.Tests
+{
+    using LorviRo.TopoCollectResultMng;
+    using DevExpress.XtraGrid.Views.Grid;
+
+    public class DiscoveryResultJob
+    {
+        private static readonly DateTime Run = new DateTime(2010, 5, 3, 14, 5, 6);
+        private const string NewRouter = "$SUBNET=10.0.2.0$ROUTER=10.0.2.1";
+        private const string OldRouter = "$SUBNET=10.0.0.0$ROUTER=10.0.0.2";
+
+        [Fact]
+        public void ResultsOfARun_ConfirmOneDeviceAndIgnoreAnother()
+        {
+            Db.Objects();
+            string when = "to_date('2010-05-03 14:05:06','x')";
+            Db.Exec("delete from topo_collector_task", "delete from topo_collector_log", "delete from topo_update_info",
+                "insert into topo_collector_task(task_id,task_name,server_id,ip_scope,run_type) values('T35','机房发现','127.0.0.1','10.0.2.1-10.0.2.9','0')",
+                "insert into topo_collector_log(task_id,operator,execute_time,finish_time,add_deceive_sum,update_deceive_sum,delete_deceive_sum) values('T35','admin'," + when + "," + when + ",1,0,1)",
+                "insert into topo_update_info(task_id,device_id,execute_time,useable_flag,elem_label,oper_type,ip,equip_type,vendor,model,\"sql\") values('T35','" + NewRouter + "'," + when + ",'Y','新路由','add','10.0.2.1','router','13','unknown','insert into conf_ne(id,user_label,ip,property) values(''" + NewRouter + "'',''新路由'',''10.0.2.1'','''')')",
+                "insert into topo_update_info(task_id,device_id,execute_time,useable_flag,elem_label,oper_type,ip,equip_type,vendor,model,\"sql\") values('T35','" + OldRouter + "'," + when + ",'Y','路由器二','delete','10.0.0.2','router','01','unknown','delete from conf_ne where id=''" + OldRouter + "''')");
+
+            FrmTopoCollectResultMain form = (FrmTopoCollectResultMain)Plugin.Open(35, "T35," + Run);
+            Ui.Show(form);
+            GridView added = Ui.Get<GridView>(form, "gridViewAdd");
+            GridView deleted = Ui.Get<GridView>(form, "gridViewDelete");
+            Assert.Equal(1, added.RowCount);
+            Assert.Equal(1, deleted.RowCount);
+            EquipItem device = (EquipItem)added.GetRow(0);
+            Assert.Equal("cisco", device.Vendor);
+
+            device.IsChecked = true;
+            ComboBoxEdit node = Ui.Get<ComboBoxEdit>(Ui.Get<UCOperation>(form, "ucOperAdd"), "cmbDept");
+            node.SelectedIndex = node.Properties.Items.Cast<ObvarelCommonSupport.ComboBoxItem>().ToList().FindIndex(i => i.Value == "0101");
+            using (Dialogs d = Dialogs.Answer())
+            {
+                Ui.Click(form, "barBtnAck");
+                Assert.Contains("确认成功", d.All);
+            }
+            Assert.Equal(1, Db.Count("conf_ne", "id='" + NewRouter + "'"));
+            Assert.Equal("N", Db.Scalar("select useable_flag from topo_update_info where device_id='" + NewRouter + "'"));
+
+            ((EquipItem)Ui.Get<GridView>(form, "gridViewDelete").GetRow(0)).IsChecked = true;
+            using (Dialogs.Answer())
+                Ui.Click(form, "barBtnIgnore");
+            Assert.Equal("N", Db.Scalar("select useable_flag from topo_update_info where device_id='" + OldRouter + "'"));
+            Assert.Equal(1, Db.Count("conf_ne", "id='" + OldRouter + "'"));
+            Ui.Click(form, "barBtnRefresh");
+            form.Close();
+        }
+    }
+}
