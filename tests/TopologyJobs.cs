@@ -220,3 +220,58 @@ namespace LorviRo.Tests
         }
     }
 }
+
+namespace LorviRo.Tests
+{
+    using LorviRo.SysDataInit;
+
+    public class InitialisationWizardJob
+    {
+        [Fact]
+        public void Wizard_CreatesAndRunsTheDiscoveryTaskThenWritesTheDefaults()
+        {
+            Db.Exec("delete from conf_pc_server", "delete from conf_unix_server", "delete from topo_collector_task", "delete from link_task",
+                "delete from equip_task", "delete from conf_task", "delete from conf_integrated_monitor", "delete from conf_integrated_obj", "delete from topo_net_node");
+            string finished = null;
+            using (Dialogs d = Dialogs.Answer().On<SysDataInitWizard>(wizard =>
+            {
+                SysDateInitPage0 page = Ui.Get<SysDateInitPage0>(wizard, "page0");
+                page.txtServerIP.Text = "127.0.0.1";
+                Ui.Get<Control>(page, "txtRootIP").Text = "127.0.0.1";
+                Ui.Get<PopupContainerEdit>(page, "popupdicType").Text = "三层发现(路由表)";
+                using (Dialogs.Answer().On<FrmIPSegmentSelect>(r =>
+                {
+                    Ui.Get<TextEdit>(r, "txtStartIP").Text = "127.0.0.1";
+                    Ui.Get<TextEdit>(r, "txtEndIP").Text = "127.0.0.9";
+                    Ui.Click(Ui.Get<Control>(r, "btnOK"));
+                }))
+                    Ui.Click(Ui.Get<Control>(page, "btnAdd"));
+                using (Dialogs progress = Dialogs.Answer().On<FrmTaskDiscoverProcess>(frm =>
+                {
+                    Control exit = Ui.Get<Control>(frm, "btnExit");
+                    DateTime end = DateTime.Now.AddSeconds(20);
+                    while (!exit.Enabled && DateTime.Now < end)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(20);
+                    }
+                    Ui.Click(exit);
+                }))
+                {
+                    Ui.Click(Ui.Get<Control>(wizard, "btnFinish"));
+                    finished = progress.All;
+                }
+            }))
+            {
+                Plugin.Open(43);
+                Assert.Contains("系统初始化完成", d.All + finished);
+            }
+            Assert.Contains("资源发现已完成", finished);
+            Assert.Equal("2", Db.Scalar("select ne_belong from conf_pc_server where ip='127.0.0.1'"));
+            Assert.Equal(1, Db.Count("topo_collector_task", "task_name='系统初始化'"));
+            Assert.Equal(1, Db.Count("link_task", "task_id='0102013012'"));
+            Assert.True(Db.Count("conf_task", "task_id like '01%'") > 0);
+            Assert.Equal(1, Db.Count("conf_integrated_monitor", "monitor_name='默认监视视图'"));
+        }
+    }
+}
