@@ -58,7 +58,7 @@ namespace DevExpress.XtraEditors.Repository
             {
                 textEditStyle = value;
                 if (owner != null)
-                    owner.StyleChanged();
+                    owner.EditStyleChanged();
             }
         }
 

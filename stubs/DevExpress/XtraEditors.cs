@@ -237,7 +237,7 @@ namespace DevExpress.XtraEditors
             SetEditValue(editValue);
         }
 
-        internal void StyleChanged()
+        internal void EditStyleChanged()
         {
             DropDownStyle = properties.TextEditStyle == TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
             SetEditValue(editValue);
