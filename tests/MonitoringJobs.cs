@@ -26,7 +26,7 @@ namespace LorviRo.Tests
         }
 
         /// <summary>Ticks the named entries with the Space key, as the code allows.</summary>
-        private static void Tick(Form dlg, string tree, string dictionary, params string[] names)
+        internal static void Tick(Form dlg, string tree, string dictionary, params string[] names)
         {
             TreeList list = Ui.Get<TreeList>(dlg, tree);
             foreach (TreeListNode node in Ui.Get<Dictionary<string, TreeListNode>>(dlg, dictionary).Values.Where(n => names.Contains(n.Tag.ToString())))

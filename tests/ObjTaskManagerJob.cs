@@ -11,13 +11,7 @@ namespace LorviRo.Tests
     {
         private static void Pump(Func<bool> done)
         {
-            DateTime end = DateTime.Now.AddSeconds(10);
-            while (!done() && DateTime.Now < end)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-            Assert.True(done(), "timed out");
+            Assert.True(Ui.WaitFor(done), "timed out");
         }
 
         private static TreeNode Group(ObjTaskManager manager, string name)
@@ -68,9 +62,7 @@ namespace LorviRo.Tests
             {
                 Ui.Get<DevExpress.XtraEditors.TextEdit>(dlg, "txtTaskName").Text = "本机进程";
                 Ui.Get<DevExpress.XtraEditors.ComboBoxEdit>(dlg, "cbbSeverIp").SelectedItem = "127.0.0.1";
-                TreeList list = Ui.Get<TreeList>(dlg, "treeProcess");
-                list.FocusedNode = Ui.Get<System.Collections.Generic.Dictionary<string, DevExpress.XtraTreeList.Nodes.TreeListNode>>(dlg, "allProcessDic").Values.First(n => n.Tag.ToString() == "sshd");
-                Ui.Call(dlg, "treeProcess_KeyDown", list, new KeyEventArgs(Keys.Space));
+                MonitoringJobs.Tick(dlg, "treeProcess", "allProcessDic", "sshd");
                 Ui.Click(Ui.Get<Control>(dlg, "btnOK"));
             }))
                 Ui.Click(Ui.Get<Control>(manager, "btnTaskAdd"));

@@ -147,6 +147,18 @@ namespace LorviRo.Tests
             Application.DoEvents();
         }
 
+        /// <summary>Runs the message loop until done() holds or the time is up; tells whether it holds.</summary>
+        public static bool WaitFor(Func<bool> done, int seconds = 10)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return done();
+        }
+
         public static void Show(Form form)
         {
             form.Show();

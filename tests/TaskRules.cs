@@ -55,9 +55,7 @@ namespace LorviRo.Tests
             {
                 Ui.Get<TextEdit>(dlg, "txtTaskName").Text = "重名";
                 Ui.Get<ComboBoxEdit>(dlg, "cbbSeverIp").SelectedItem = "127.0.0.1";
-                DevExpress.XtraTreeList.TreeList tree = Ui.Get<DevExpress.XtraTreeList.TreeList>(dlg, "treeProcess");
-                tree.FocusedNode = Ui.Get<System.Collections.Generic.Dictionary<string, DevExpress.XtraTreeList.Nodes.TreeListNode>>(dlg, "allProcessDic").Values.First();
-                Ui.Call(dlg, "treeProcess_KeyDown", tree, new KeyEventArgs(Keys.Space));
+                MonitoringJobs.Tick(dlg, "treeProcess", "allProcessDic", "sshd");
                 Ui.Click(Ui.Get<Control>(dlg, "btnOK"));
                 Ui.Click(Ui.Get<Control>(dlg, "btnCancel"));
             }))

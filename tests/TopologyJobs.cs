@@ -78,12 +78,7 @@ namespace LorviRo.Tests
             using (Dialogs d = Dialogs.Answer())
             {
                 Ui.Click(form, "barBtnRun");
-                DateTime end = DateTime.Now.AddSeconds(10);
-                while (!d.All.Contains("成功") && DateTime.Now < end)
-                {
-                    Application.DoEvents();
-                    System.Threading.Thread.Sleep(20);
-                }
+                Ui.WaitFor(() => d.All.Contains("成功"));
                 Assert.Contains("成功", d.All);
             }
             using (Dialogs d = Dialogs.Answer(DialogResult.Yes))
@@ -249,12 +244,7 @@ namespace LorviRo.Tests
                 using (Dialogs progress = Dialogs.Answer().On<FrmTaskDiscoverProcess>(frm =>
                 {
                     Control exit = Ui.Get<Control>(frm, "btnExit");
-                    DateTime end = DateTime.Now.AddSeconds(20);
-                    while (!exit.Enabled && DateTime.Now < end)
-                    {
-                        Application.DoEvents();
-                        System.Threading.Thread.Sleep(20);
-                    }
+                    Ui.WaitFor(() => exit.Enabled, 20);
                     Ui.Click(exit);
                 }))
                 {

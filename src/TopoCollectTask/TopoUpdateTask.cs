@@ -142,9 +142,7 @@ namespace LorviRo.TopoCollectTask
         /// </summary>
         public DataTable GetSeverIP()
         {
-            string sqlSel = "SELECT distinct ip FROM conf_pc_server WHERE ne_belong='1' or ne_belong='2'";
-            sqlSel += " union SELECT distinct ip FROM conf_unix_server WHERE ne_belong='1' or ne_belong='2' order by ip";
-            return DBAgent.ExeQuery(sqlSel);
+            return new EquipCollectTask().GetSeverIP();
         }
 
         /// <summary>

@@ -33,18 +33,23 @@ namespace ObvarelCommonSupport
 
         public static IDBAgent CreateDBAgent()
         {
+            return NewAgent();
+        }
+
+        private static MySqlAgent NewAgent()
+        {
             return new MySqlAgent(ConfigurationManager.AppSettings["DBConnection"]);
         }
 
         /// <summary>A query with its values as parameters @p0, @p1, … for the stand-ins' own SQL.</summary>
         internal static DataTable Query(string sql, params object[] values)
         {
-            return new MySqlAgent(ConfigurationManager.AppSettings["DBConnection"]).Query(sql, values);
+            return NewAgent().Query(sql, values);
         }
 
         internal static int Execute(string sql, params object[] values)
         {
-            return new MySqlAgent(ConfigurationManager.AppSettings["DBConnection"]).Execute(sql, values);
+            return NewAgent().Execute(sql, values);
         }
 
         /// <summary>
