@@ -447,8 +447,13 @@ namespace DevExpress.XtraBars.Docking
     {
     }
 
+    /// <summary>Fills its dock panel below the caption; what the code adds to the panel goes in here.</summary>
     public class ControlContainer : Panel
     {
+        public ControlContainer()
+        {
+            Dock = System.Windows.Forms.DockStyle.Fill;
+        }
     }
 
     public class DockPanelCollection
@@ -470,12 +475,14 @@ namespace DevExpress.XtraBars.Docking
         }
     }
 
-    /// <summary>Hosts its hidden panels on the form, each shown only while its Visibility is Visible.</summary>
+    /// <summary>Hosts its hidden panels on the form once the designer's settings are in (EndInit), inside
+    /// the bars and outside the form's other controls, each shown only while its Visibility is Visible.</summary>
     public class DockManager : Component, ISupportInitialize
     {
         private readonly DockPanelCollection hiddenPanels = new DockPanelCollection();
         private readonly StringList topZIndexControls = new StringList();
         private Control form;
+        private bool initializing;
 
         public DockManager()
         {
@@ -493,7 +500,7 @@ namespace DevExpress.XtraBars.Docking
 
         private void Host()
         {
-            if (form == null)
+            if (form == null || initializing)
                 return;
             foreach (DockPanel panel in hiddenPanels.List)
             {
@@ -502,12 +509,22 @@ namespace DevExpress.XtraBars.Docking
                 // A tabbed Fill panel shows where its saved parent sits.
                 DockingStyle dock = panel.Dock == DockingStyle.Fill && panel.SavedParent != null ? panel.SavedParent.Dock : panel.Dock;
                 panel.HostDock(dock);
+                int index = form.Controls.Count;
+                for (int i = 0; i < form.Controls.Count; i++)
+                {
+                    if (form.Controls[i] is BarDockControl)
+                    {
+                        index = i;
+                        break;
+                    }
+                }
                 form.Controls.Add(panel);
+                form.Controls.SetChildIndex(panel, index);
             }
         }
 
-        public void BeginInit() { }
-        public void EndInit() { Host(); }
+        public void BeginInit() { initializing = true; }
+        public void EndInit() { initializing = false; Host(); }
     }
 
     public class DockPanel : Panel
@@ -576,9 +593,16 @@ namespace DevExpress.XtraBars.Docking
         protected override void OnControlAdded(ControlEventArgs e)
         {
             base.OnControlAdded(e);
-            if (e.Control != caption)
-                caption.SendToBack();
+            if (e.Control == caption)
+                return;
+            if (e.Control is ControlContainer)
+                container = (ControlContainer)e.Control;
+            else if (container != null)
+                container.Controls.Add(e.Control);
+            caption.SendToBack();
         }
+
+        private ControlContainer container;
 
         public bool FloatVertical { get; set; }
         public Guid ID { get; set; }

@@ -16,6 +16,12 @@ namespace DevExpress.XtraEditors
 
     public class XtraForm : Form
     {
+        /// <summary>The designers sized the forms for their font's 6×12 (AutoScaleDimensions) or 6×15
+        /// (AutoScaleBaseSize) metrics, and code sets form sizes at that scale. Mono measures its
+        /// fonts otherwise and would rescale the controls, so the forms keep their design scale.</summary>
+        public new AutoScaleMode AutoScaleMode { get; set; }
+        public new Size AutoScaleBaseSize { get; set; }
+
         /// <summary>A dialog that disposes itself ends its ShowDialog, as it does on Windows. Mono's
         /// modal loop never ends once the dialog's handle is gone, so the loop is ended first and
         /// the form disposed after it.</summary>
@@ -66,7 +72,28 @@ namespace DevExpress.XtraEditors
         public LabelAutoSizeMode AutoSizeMode
         {
             get { return autoSizeMode; }
-            set { autoSizeMode = value; AutoSize = value == LabelAutoSizeMode.Default; }
+            set { autoSizeMode = value; AutoSize = value == LabelAutoSizeMode.Default; FitHeight(); }
+        }
+
+        /// <summary>Vertical: the height grows to fit the text at the label's width.</summary>
+        private void FitHeight()
+        {
+            if (autoSizeMode != LabelAutoSizeMode.Vertical)
+                return;
+            Size text = TextRenderer.MeasureText(Text, Font, new Size(Width, int.MaxValue), TextFormatFlags.WordBreak);
+            Height = Math.Max(Height, Math.Max(text.Height, Font.Height) + Padding.Vertical);
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            FitHeight();
+        }
+
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            FitHeight();
         }
 
         public new BorderStyles BorderStyle { get; set; }
@@ -427,8 +454,14 @@ namespace DevExpress.XtraEditors
         }
     }
 
+    /// <summary>Mono draws a button's text only where its whole line fits 4 px inside the border: at the
+    /// default 8.25 pt that needs 23 px, and the designers make many buttons 21 px high, so 8 pt.</summary>
     public class SimpleButton : Button
     {
+        public SimpleButton()
+        {
+            Font = new Font(Font.FontFamily, 8f);
+        }
     }
 
     public class GroupControl : GroupBox, ISupportInitialize
@@ -525,28 +558,43 @@ namespace DevExpress.XtraEditors
                 b.Dispose();
             }
             buttons.Clear();
-            int count = properties.Items.Count;
-            int columns = properties.Columns > 0 ? properties.Columns : Math.Max(count, 1);
-            int rows = (count + columns - 1) / Math.Max(columns, 1);
-            int width = Math.Max(Width / columns, 20);
-            int height = Math.Max(Height / Math.Max(rows, 1), 20);
-            for (int i = 0; i < count; i++)
+            for (int i = 0; i < properties.Items.Count; i++)
             {
                 RadioButton b = new RadioButton();
                 b.Text = properties.Items[i].Description;
                 b.AutoSize = false;
-                b.Bounds = new Rectangle((i % columns) * width, (i / columns) * height, width, height);
                 b.Tag = i;
                 b.CheckedChanged += ButtonCheckedChanged;
                 buttons.Add(b);
                 Controls.Add(b);
             }
+            PlaceButtons();
             building = false;
             int match = FindValue(editValue);
             if (match >= 0)
                 SelectedIndex = match;
             else
                 ShowSelection();
+        }
+
+        /// <summary>Lays the buttons out over the group's current size, in its columns.</summary>
+        private void PlaceButtons()
+        {
+            int count = buttons.Count;
+            if (count == 0)
+                return;
+            int columns = properties.Columns > 0 ? properties.Columns : Math.Max(count, 1);
+            int rows = (count + columns - 1) / columns;
+            int width = Math.Max(Width / columns, 20);
+            int height = Math.Max(Height / Math.Max(rows, 1), 20);
+            for (int i = 0; i < count; i++)
+                buttons[i].Bounds = new Rectangle((i % columns) * width, (i / columns) * height, width, height);
+        }
+
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            PlaceButtons();
         }
 
         private void ButtonCheckedChanged(object sender, EventArgs e)
@@ -785,45 +833,41 @@ namespace DevExpress.XtraEditors
     public class PopupContainerEditProperties : ISupportInitialize
     {
         private readonly EditorButtonCollection buttons = new EditorButtonCollection();
-        private readonly PopupContainerEdit owner;
-
-        public PopupContainerEditProperties(PopupContainerEdit owner)
-        {
-            this.owner = owner;
-        }
 
         public EditorButtonCollection Buttons { get { return buttons; } }
         public bool PopupSizeable { get; set; }
         public bool ShowPopupCloseButton { get; set; }
-
-        private PopupContainerControl popupControl;
-        public PopupContainerControl PopupControl
-        {
-            get { return popupControl; }
-            set { popupControl = value; owner.AttachPopup(value); }
-        }
+        public PopupContainerControl PopupControl { get; set; }
 
         public void BeginInit() { }
         public void EndInit() { }
     }
 
-    /// <summary>A read-only text box with a button that drops its PopupControl down below it.</summary>
+    /// <summary>A read-only text box with a button that opens its PopupControl below it, on the editor's
+    /// form and at the popup's own size; closing hides the popup and hands it back to its parent.</summary>
     public class PopupContainerEdit : UserControl
     {
         private readonly TextBox box = new TextBox();
-        private readonly Button button = new Button();
-        private readonly ToolStripDropDown dropDown = new ToolStripDropDown();
+        private readonly Button button = new SimpleButton();
         private readonly PopupContainerEditProperties properties;
+        private Control popupHome;
+        private bool open;
 
         public PopupContainerEdit()
         {
-            properties = new PopupContainerEditProperties(this);
+            properties = new PopupContainerEditProperties();
             box.ReadOnly = true;
             box.Dock = DockStyle.Fill;
             button.Text = "▼";
             button.Width = 20;
             button.Dock = DockStyle.Right;
-            button.Click += delegate { ShowPopup(); };
+            button.Click += delegate
+            {
+                if (open)
+                    ClosePopup();
+                else
+                    ShowPopup();
+            };
             Controls.Add(box);
             Controls.Add(button);
             Height = box.PreferredHeight;
@@ -837,34 +881,42 @@ namespace DevExpress.XtraEditors
             set { box.Text = value; }
         }
 
-        internal void AttachPopup(PopupContainerControl popup)
-        {
-            dropDown.Items.Clear();
-            if (popup == null)
-                return;
-            if (popup.Parent != null)
-                popup.Parent.Controls.Remove(popup);
-            popup.Visible = true;
-            ToolStripControlHost host = new ToolStripControlHost(popup);
-            host.AutoSize = false;
-            host.Size = popup.Size;
-            dropDown.Items.Add(host);
-        }
-
         public void ShowPopup()
         {
-            dropDown.Show(this, new Point(0, Height));
+            Control popup = properties.PopupControl;
+            Form form = FindForm();
+            if (popup == null || form == null || open)
+                return;
+            open = true;
+            popupHome = popup.Parent;
+            Point below = form.PointToClient(PointToScreen(new Point(0, Height)));
+            form.Controls.Add(popup);
+            popup.Location = below;
+            popup.BringToFront();
+            popup.Visible = true;
         }
 
         public void ClosePopup()
         {
-            dropDown.Close();
+            Control popup = properties.PopupControl;
+            if (popup == null || !open)
+                return;
+            open = false;
+            popup.Visible = false;
+            if (popupHome != null)
+                popupHome.Controls.Add(popup);
         }
     }
 
     public class PopupContainerControl : Panel, ISupportInitialize
     {
         private readonly AppearanceObject appearance = new AppearanceObject();
+
+        public PopupContainerControl()
+        {
+            Visible = false;
+        }
+
         public AppearanceObject Appearance { get { return appearance; } }
         public void BeginInit() { }
         public void EndInit() { }
