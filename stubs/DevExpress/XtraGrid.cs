@@ -79,11 +79,35 @@ namespace DevExpress.XtraGrid
             get { return dataSource; }
             set
             {
+                IBindingList list = Bound(dataSource);
+                if (list != null)
+                    list.ListChanged -= SourceListChanged;
                 dataSource = value;
+                list = Bound(value);
+                if (list != null)
+                    list.ListChanged += SourceListChanged;
                 GridView view = mainView as GridView;
                 if (view != null)
                     view.Reload();
             }
+        }
+
+        private static IBindingList Bound(object data)
+        {
+            DataTable table = data as DataTable;
+            return table != null ? table.DefaultView : data as IBindingList;
+        }
+
+        /// <summary>Rows added to, deleted from or cleared out of the source show at once; the focus stays.</summary>
+        private void SourceListChanged(object sender, ListChangedEventArgs e)
+        {
+            GridView view = mainView as GridView;
+            if (view == null || e.ListChangedType == ListChangedType.ItemChanged)
+                return;
+            int focused = view.FocusedRowHandle;
+            view.Reload();
+            if (focused >= 0 && focused < view.RowCount)
+                view.FocusedRowHandle = focused;
         }
 
         public void BeginInit() { }
@@ -360,8 +384,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid = control;
             DataGridView g = grid.Grid;
             g.CellPainting += CellPainting;
-            g.CurrentCellDirtyStateChanged += (s, e) => { if (g.IsCurrentCellDirty) g.CommitEdit(DataGridViewDataErrorContexts.Commit); };
-            g.CellValueChanged += CellValueChanged;
+            g.CellContentClick += CellContentClick;
             g.SelectionChanged += (s, e) => RaiseFocusedRowChanged();
             g.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0 && DoubleClick != null) DoubleClick(this, EventArgs.Empty); };
             Reload();
@@ -449,8 +472,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                 DataGridViewColumn c = column.ColumnEdit is RepositoryItemCheckEdit ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
                 c.HeaderText = column.Caption;
                 c.SortMode = DataGridViewColumnSortMode.NotSortable;
-                c.ReadOnly = !(column.ColumnEdit is RepositoryItemCheckEdit) || !optionsBehavior.Editable
-                    || !column.OptionsColumn.AllowEdit || column.OptionsColumn.ReadOnly;
+                // Check cells are ticked by CellContentClick, never edited in place.
+                c.ReadOnly = true;
                 if (column.Width > 0)
                     c.FillWeight = column.Width;
                 g.Columns.Add(c);
@@ -525,23 +548,29 @@ namespace DevExpress.XtraGrid.Views.Grid
             cell.Bounds = e.CellBounds;
             cell.Graphics = e.Graphics;
             cell.DisplayText = Convert.ToString(cell.CellValue);
-            e.PaintBackground(e.CellBounds, true);
-            CustomDrawCell(this, cell);
             bool selected = (e.State & DataGridViewElementStates.Selected) != 0;
+            if (selected)
+                e.Graphics.FillRectangle(SystemBrushes.Highlight, e.CellBounds);
+            else
+                e.PaintBackground(e.CellBounds, false);
+            CustomDrawCell(this, cell);
             TextRenderer.DrawText(e.Graphics, cell.DisplayText, grid.Font, e.CellBounds, selected ? SystemColors.HighlightText : SystemColors.ControlText, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
             e.Handled = true;
         }
 
-        private void CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        /// <summary>A click on an editable check cell ticks it: the row's value changes once, CheckedChanged
+        /// is raised once, and the cell then shows the row's value.</summary>
+        private void CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             if (loading || e.RowIndex < 0 || e.ColumnIndex < 0 || rowHandles[e.RowIndex] < 0)
                 return;
             GridColumn column = shown[e.ColumnIndex];
             RepositoryItemCheckEdit check = column.ColumnEdit as RepositoryItemCheckEdit;
-            if (check == null)
+            if (check == null || !optionsBehavior.Editable || !column.OptionsColumn.AllowEdit || column.OptionsColumn.ReadOnly)
                 return;
             object row = source[order[rowHandles[e.RowIndex]]];
-            object value = grid.Grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
+            DataGridViewCell cell = grid.Grid.Rows[e.RowIndex].Cells[e.ColumnIndex];
+            object value = !(cell.Value is bool && (bool)cell.Value);
             DataRow dr = row as DataRow;
             if (dr != null)
                 dr[column.FieldName] = value;
@@ -552,6 +581,9 @@ namespace DevExpress.XtraGrid.Views.Grid
                     p.SetValue(row, value);
             }
             check.RaiseCheckedChanged(this);
+            value = CellValue(row, column.FieldName);
+            if (cell.DataGridView != null)
+                cell.Value = value is bool && (bool)value;
         }
 
         private void RaiseFocusedRowChanged()

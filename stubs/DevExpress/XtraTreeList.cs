@@ -187,7 +187,8 @@ namespace DevExpress.XtraTreeList
             view.DrawNode += ViewDrawNode;
             view.BeforeExpand += ViewBeforeExpand;
             view.AfterSelect += ViewAfterSelect;
-            view.MouseDown += (s, e) => { if (MouseDown != null) MouseDown(this, Translate(e)); };
+            // Mono's TreeView takes no focus from a click on its selected node, and the keys went elsewhere.
+            view.MouseDown += (s, e) => { view.Focus(); if (MouseDown != null) MouseDown(this, Translate(e)); };
             view.MouseUp += (s, e) => OnMouseUp(Translate(e));
             view.Click += (s, e) => OnClick(e);
             view.DoubleClick += (s, e) => OnDoubleClick(e);
