@@ -4,7 +4,7 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 
-packages="mono-devel xvfb xauth fonts-wqy-microhei mariadb-server snmpd snmp"
+packages="mono-devel xvfb xauth fonts-wqy-microhei mariadb-server snmpd snmp locales"
 missing=""
 for p in $packages; do
     dpkg -s "$p" >/dev/null 2>&1 || missing="$missing $p"
@@ -12,6 +12,11 @@ done
 if [ -n "$missing" ]; then
     apt-get update
     DEBIAN_FRONTEND=noninteractive apt-get install -y $missing
+fi
+
+# The program runs in zh_CN.UTF-8: without it, typing Chinese kills Mono's X11 keyboard input.
+if ! locale -a 2>/dev/null | grep -i '^zh_CN\.utf-\?8$' >/dev/null; then
+    localedef -i zh_CN -f UTF-8 zh_CN.UTF-8
 fi
 
 if ! mysqladmin ping >/dev/null 2>&1; then

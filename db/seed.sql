@@ -12,22 +12,26 @@ INSERT INTO dic_resinfo (resid, viewsource, deletesource, conditionstr, viewinfo
  ('01020203', 'conf_process', 'conf_process', NULL, '进程', 'user_label', 'id', 'N'),
  ('01020204', 'conf_services', 'conf_services', NULL, '服务', 'user_label', 'id', 'N');
 
--- Resource, alarm and performance trees
+-- Resource, alarm and performance trees. The find dialog lists PC服务器 and its categories by
+-- nodeserial, and a category's position in that list is the index of the server's category node
+-- (SystemMngForm.searchObject): so the categories come first, in the tree's order, and the server
+-- types after them.
 INSERT INTO dic_resrelation (treeid, noderesid, nodelabel, parentresid, parentfield, nodeserial, nodelevel, groupname) VALUES
- ('01_res_tree', '01020201', 'PC服务器', '0', NULL, 1, 1, '服务器'),
- ('01_res_tree', '01020261', 'UNIX服务器', '0', NULL, 2, 1, '服务器'),
- ('01_res_tree', '0102012001', '网络设备', '0', NULL, 3, 1, '网络'),
- ('01_res_tree', '0102013012', '链路', '0', NULL, 4, 1, '网络'),
  ('01_res_tree', '01020202', '端口', '01020201', 'server_id', 1, 2, '服务器'),
  ('01_res_tree', '01020203', '进程', '01020201', 'server_id', 2, 2, '服务器'),
  ('01_res_tree', '01020204', '服务', '01020201', 'server_id', 3, 2, '服务器'),
+ ('01_res_tree', '01020201', 'PC服务器', '0', NULL, 4, 1, '服务器'),
+ ('01_res_tree', '01020261', 'UNIX服务器', '0', NULL, 5, 1, '服务器'),
+ ('01_res_tree', '0102012001', '网络设备', '0', NULL, 6, 1, '网络'),
+ ('01_res_tree', '0102013012', '链路', '0', NULL, 7, 1, '网络'),
  ('01_alarm_tree', '01020201', 'PC服务器', '0', NULL, 1, 1, NULL),
  ('01_alarm_tree', '01020261', 'UNIX服务器', '0', NULL, 2, 1, NULL),
  ('01_alarm_tree', '0102012001', '网络设备', '0', NULL, 3, 1, NULL),
  ('01_perf_tree', '01020201', 'PC服务器', '0', 'id', 1, 1, NULL),
  ('01_perf_tree', '01020261', 'UNIX服务器', '0', 'id', 2, 1, NULL);
 
--- Field dictionaries (list columns in SERIAL order; the 'id' row's CREATERULE names the system-id column)
+-- Field dictionaries (list columns in SERIAL order; the 'id' row's CREATERULE names the system-id column;
+-- a server's category list sizes two visible columns)
 INSERT INTO dic_resdictionary (resid, serial, enfield, chfield, tablename, getrule, isvisible, isrogatory, datatype, iseditableinto, isnull, createrule, iskey, physicalenfield) VALUES
  ('01020201', 1, 'id', '标识', 'conf_pc_server', NULL, 'N', 'N', 'char', 'N', 'N', 'id,id,id', 'Y', 'id'),
  ('01020201', 2, 'user_label', '名称', 'conf_pc_server', NULL, 'Y', 'Y', 'char', 'Y', 'N', NULL, 'N', 'user_label'),
@@ -44,6 +48,7 @@ INSERT INTO dic_resdictionary (resid, serial, enfield, chfield, tablename, getru
  ('0102013012', 2, 'user_label', '名称', 'conf_network_link', NULL, 'Y', 'Y', 'char', 'Y', 'N', NULL, 'N', 'user_label'),
  ('01020202', 1, 'id', '标识', 'conf_ne_port', NULL, 'N', 'N', 'char', 'N', 'N', 'id,id,id', 'Y', 'id'),
  ('01020202', 2, 'user_label', '名称', 'conf_ne_port', NULL, 'Y', 'Y', 'char', 'Y', 'N', NULL, 'N', 'user_label'),
+ ('01020202', 3, 'server_id', '所属服务器', 'conf_ne_port', NULL, 'Y', 'N', 'char', 'N', 'N', NULL, 'N', 'server_id'),
  ('01020203', 1, 'id', '标识', 'conf_process', NULL, 'N', 'N', 'char', 'N', 'N', 'id,id,id', 'Y', 'id'),
  ('01020203', 2, 'user_label', '名称', 'conf_process', NULL, 'Y', 'Y', 'char', 'Y', 'N', NULL, 'N', 'user_label'),
  ('01020203', 3, 'run_path', '路径', 'conf_process', NULL, 'Y', 'Y', 'char', 'Y', 'Y', NULL, 'N', 'run_path'),
@@ -58,7 +63,11 @@ INSERT INTO dic_fundesign (resid, fun_type, enfield, label_width, label_height, 
  ('01020201', 'Modify', 'community', 60, 14, 20, 83, 200, 21, 90, 80),
  ('01020261', 'Modify', 'user_label', 60, 14, 20, 23, 200, 21, 90, 20),
  ('01020261', 'Modify', 'ip', 60, 14, 20, 53, 200, 21, 90, 50),
- ('01020261', 'Modify', 'community', 60, 14, 20, 83, 200, 21, 90, 80);
+ ('01020261', 'Modify', 'community', 60, 14, 20, 83, 200, 21, 90, 80),
+ ('01020203', 'Modify', 'user_label', 60, 14, 20, 23, 200, 21, 90, 20),
+ ('01020203', 'Modify', 'run_path', 60, 14, 20, 53, 200, 21, 90, 50),
+ ('01020204', 'Modify', 'user_label', 60, 14, 20, 23, 200, 21, 90, 20),
+ ('01020204', 'Modify', 'description', 60, 14, 20, 53, 200, 21, 90, 50);
 
 -- Performance metrics that can get thresholds
 INSERT INTO dic_resperfindex (resid, enfield, chfield, perfdimension) VALUES

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using HostModules;
 using ObvarelCommonSupport;
@@ -53,11 +54,12 @@ namespace LorviRo.Host
             }
             else if (Application.OpenForms.Count > 0)
             {
-                // The case showed its own form: run until the last one closes.
+                // The case showed its own form: run until none is visible. Mono still counts a form
+                // that closed itself while loading in OpenForms.
                 ApplicationContext context = new ApplicationContext();
                 Timer timer = new Timer();
                 timer.Interval = 200;
-                timer.Tick += (s, e) => { if (Application.OpenForms.Count == 0) context.ExitThread(); };
+                timer.Tick += (s, e) => { if (!Application.OpenForms.Cast<Form>().Any(f => f.Visible)) context.ExitThread(); };
                 timer.Start();
                 Application.Run(context);
             }

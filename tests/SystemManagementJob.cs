@@ -47,12 +47,39 @@ namespace LorviRo.Tests
             Ui.Click(form, "barBtnPerf");
             Assert.False(Ui.Get<DockPanel>(form, "dcPnlPerf").Visible);
 
+            tree.SelectedNode = server.Nodes[0];
+            Assert.Equal(new[] { "eth0", "采集服务器(127.0.0.1)" }, list.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(1).Select(i => i.Text));
+            tree.SelectedNode = server.Nodes[1];
+            list.Items.Cast<ListViewItem>().First(i => i.Text == "cron").Selected = true;
+            using (Dialogs.Answer().On<FrmGREAtt>(dlg =>
+            {
+                Assert.Equal("cron", Ui.Get<Control>(dlg, "ctrls").Controls.OfType<TextEdit>().First(t => (string)t.Tag == "user_label").Text);
+                dlg.Close();
+            }))
+                Ui.Call(form, "listView1_DoubleClick", list, null);
+
+            // The find dialog lists the categories in the server's tree order, then the server type.
             Ui.Click(form, "barLargeButtonItem6");
             AssetQueryForm find = Application.OpenForms.OfType<AssetQueryForm>().Last();
+            ComboBoxEdit kind = Ui.Get<ComboBoxEdit>(find, "cboKind");
+            Assert.Equal(new[] { "01020202", "01020203", "01020204", "01020201" }, kind.Properties.Items.Cast<ObvarelCommonSupport.ComboBoxItem>().Select(i => i.Value));
+            kind.SelectedIndex = 1;
             Ui.Get<ComboBoxEdit>(find, "cboCon").SelectedIndex = 0;
-            Ui.Get<TextEdit>(find, "txtName").Text = "采集";
+            Ui.Get<TextEdit>(find, "txtName").Text = "cron";
             using (Dialogs.Answer())
                 Ui.Click(Ui.Get<Control>(find, "btnNext"));
+            Assert.Equal("进程[3]", tree.SelectedNode.Text);
+            Assert.Equal("cron", list.SelectedItems[0].Text);
+            kind.SelectedIndex = 3;
+            Ui.Get<ComboBoxEdit>(find, "cboCon").SelectedIndex = 0;
+            Ui.Get<TextEdit>(find, "txtName").Text = "采集";
+            using (Dialogs d = Dialogs.Answer())
+            {
+                // Find-next goes on from the last match: the first click says it was the last one.
+                Ui.Click(Ui.Get<Control>(find, "btnNext"));
+                Ui.Click(Ui.Get<Control>(find, "btnNext"));
+                Assert.Equal("已经是最后一个资源!", d.All);
+            }
             Assert.Contains("127.0.0.1", tree.SelectedNode.Text);
             find.Close();
 
