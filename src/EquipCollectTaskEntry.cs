@@ -659,7 +659,7 @@ namespace LorviRo
                         }
                         if (dtO.Rows.Count == 0)  //如果没有可用任务，则跳过
                         {
-                            return 1;
+                            continue;
                         }
                         DataRow[] drs = dtO.Select("resid = '" + EscapeSql(der1.Key.ToString()) + "'");
                         Hashtable ht = der1.Value as Hashtable;

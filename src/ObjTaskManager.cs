@@ -181,7 +181,9 @@ namespace LorviRo
 
                 if (refreshing)
                 {
-                    treeTaskRule.SelectedNode = mouseSelNode;
+                    // A node the reload dropped is not selected again, as .NET ignores it.
+                    if (mouseSelNode == null || mouseSelNode.TreeView != null)
+                        treeTaskRule.SelectedNode = mouseSelNode;
                 }
                 else
                 {
@@ -245,7 +247,9 @@ namespace LorviRo
 
                 if (refreshing)
                 {
-                    treeTaskRule.SelectedNode = mouseSelNode;
+                    // A node the reload dropped is not selected again, as .NET ignores it.
+                    if (mouseSelNode == null || mouseSelNode.TreeView != null)
+                        treeTaskRule.SelectedNode = mouseSelNode;
                 }
                 else
                 {
@@ -328,7 +332,9 @@ namespace LorviRo
 
                 if (refreshing)
                 {
-                    treeTaskRule.SelectedNode = mouseSelNode;
+                    // A node the reload dropped is not selected again, as .NET ignores it.
+                    if (mouseSelNode == null || mouseSelNode.TreeView != null)
+                        treeTaskRule.SelectedNode = mouseSelNode;
                 }
                 else
                 {
@@ -415,7 +421,9 @@ namespace LorviRo
 
                 if (refreshing)
                 {
-                    treeTaskRule.SelectedNode = mouseSelNode;
+                    // A node the reload dropped is not selected again, as .NET ignores it.
+                    if (mouseSelNode == null || mouseSelNode.TreeView != null)
+                        treeTaskRule.SelectedNode = mouseSelNode;
                 }
                 else
                 {
@@ -789,7 +797,7 @@ namespace LorviRo
                         {
                             ClsShowSuggestMessage.ShowDeleteMessage("设备状态监测任务", taskName, false);
                         }
-                        treeTaskRule.Nodes.Remove(treeTaskRule.SelectedNode);
+                        treeTaskRule.SelectedNode.Remove();
                         ClsShowSuggestMessage.ShowDeleteMessage("设备状态监测任务", taskName, true);
                     }
                 }
@@ -807,7 +815,7 @@ namespace LorviRo
                         {
                             ClsShowSuggestMessage.ShowDeleteMessage("资源信息同步任务", taskName, false);
                         }
-                        treeTaskRule.Nodes.Remove(treeTaskRule.SelectedNode);
+                        treeTaskRule.SelectedNode.Remove();
                         ClsShowSuggestMessage.ShowDeleteMessage("资源信息同步任务", taskName, true);
                     }
                 }
@@ -822,7 +830,7 @@ namespace LorviRo
 
                     if ((bool)result)
                     {
-                        treeTaskRule.Nodes.Remove(treeTaskRule.SelectedNode);
+                        treeTaskRule.SelectedNode.Remove();
                     }
                 }
 
@@ -848,7 +856,7 @@ namespace LorviRo
                         ProcessTaskObj.Save(task.ID, new List<string>());
                         task.Commit();
 
-                        treeTaskRule.Nodes.Remove(treeTaskRule.SelectedNode);
+                        treeTaskRule.SelectedNode.Remove();
                         ClsShowSuggestMessage.ShowDeleteMessage("进程状态监测任务", task.TaskName, true);
                     }
                 }
@@ -872,7 +880,7 @@ namespace LorviRo
                         ServiceTaskObj.Save(task.ID, new List<string>());
                         task.Commit();
 
-                        treeTaskRule.Nodes.Remove(treeTaskRule.SelectedNode);
+                        treeTaskRule.SelectedNode.Remove();
                         ClsShowSuggestMessage.ShowDeleteMessage("服务状态监测任务", task.TaskName, true);
                     }
                 }

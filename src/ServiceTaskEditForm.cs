@@ -420,7 +420,7 @@ namespace LorviRo
                 _task.CollectMode = comMoniteType.SelectedIndex;
                 // Every save stores the task as disabled.
                 _task.Enabled = false;
-                _task.ServerIp = this.cbbSeverIp.SelectedItem.ToString();
+                _task.ServerIp = this.cbbSeverIp.Text.Trim();
 
                 if (this.task == null)
                 {

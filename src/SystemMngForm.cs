@@ -1593,7 +1593,7 @@ namespace LorviRo
             {
                 S_ObjNode sObjNode = new S_ObjNode();
                 sObjNode = (S_ObjNode)treeView1.SelectedNode.Tag;
-                FrmGREAtt frm = new FrmGREAtt("01020201", sObjNode.obj_id, _dbAgent);
+                FrmGREAtt frm = new FrmGREAtt(sObjNode._treeNode.NodeResId, sObjNode.obj_id, _dbAgent);
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
                     if (treeView1.SelectedNode != null)

@@ -497,6 +497,12 @@ namespace LorviRo
                 try
                 {
                     this.DBAgent.ExeNonQuery(strSql);
+                    // The next save updates or deletes the row this one left: an inserted row has
+                    // the largest param_id, and a deleted one leaves none.
+                    if ((CheckState)mTempTreeNode[col2] != CheckState.Checked)
+                        mParamDefDisplayIdx = -1;
+                    else if (mParamDefDisplayIdx == -1)
+                        mParamDefDisplayIdx = Convert.ToInt32(this.DBAgent.ExeQuery("select max(param_id) from " + TABLENAME).Rows[0][0]);
                 }
                 catch (Exception ex)
                 {

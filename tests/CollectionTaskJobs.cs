@@ -163,6 +163,7 @@ namespace LorviRo.Tests
                 Assert.True(Db.Count("file_monitor_task") == 1, d.All);
             }
             Assert.Equal("127.0.0.1", Db.Scalar("select file_server_ip from file_monitor_task"));
+            string repeat = Db.Scalar("select repeat_period from file_monitor_task");
 
             using (Dialogs.Answer().On<FileMonitorTask.FrmFileMonitorSetting>(dlg =>
             {
@@ -171,6 +172,7 @@ namespace LorviRo.Tests
             }))
                 Ui.Click(form, "barBtnUpdate");
             Assert.Equal("/usr/local/other", Db.Scalar("select file_path from file_monitor_task"));
+            Assert.Equal(repeat, Db.Scalar("select repeat_period from file_monitor_task"));
 
             string before = Db.Scalar("select isvalid from file_monitor_task");
             using (Dialogs.Answer())

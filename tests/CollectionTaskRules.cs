@@ -16,7 +16,8 @@ namespace LorviRo.Tests
                 "insert into equip_task(task_id,task_name,collect_time,period,period_unit,resid,istemplet,isvalid,server_ip) values('T1','$TASK=甲','0 0/5 * * * ?',5,'分钟','',1,0,'127.0.0.1')",
                 "insert into equip_task(task_id,task_name,collect_time,period,period_unit,resid,istemplet,isvalid,server_ip) values('T2','$TASK=乙','0 0/5 * * * ?',5,'分钟','',1,1,'127.0.0.1')",
                 "insert into equip_task_info(task_id,obj_id,resid) values('T1','$SUBNET=10.0.0.0$ROUTER=10.0.0.1','0102012001')",
-                "insert into equip_task_info(task_id,obj_id,resid) values('T2','$SUBNET=10.0.0.0$ROUTER=10.0.0.1','0102012001')");
+                "insert into equip_task_info(task_id,obj_id,resid) values('T2','$SUBNET=10.0.0.0$ROUTER=10.0.0.1','0102012001')",
+                "insert into equip_task_info(task_id,obj_id,resid) values('T2','$SUBNET=127.0.0.0$SERVER=127.0.0.1','01020201')");
             EquipCollectionTask form = (EquipCollectionTask)Plugin.Open(9);
             Ui.Show(form);
             ImageListBoxControl list = Ui.Get<ImageListBoxControl>(form, "lstTask");
@@ -27,6 +28,17 @@ namespace LorviRo.Tests
                 Assert.Contains("与任务 甲 重复", d.All);
             }
             Assert.Equal("1", Db.Scalar("select isvalid from equip_task where task_id='T2'"));
+
+            // An enabled by-type task covers its type, whichever of 乙's types that is.
+            foreach (string resid in new[] { "0102012001", "01020201" })
+            {
+                Db.Exec("update equip_task set istemplet=0, resid='" + resid + "' where task_id='T1'");
+                using (Dialogs d = Dialogs.Answer())
+                {
+                    Ui.Click(form, "barBtnStartUsing");
+                    Assert.Contains("与任务 甲 重复", d.All);
+                }
+            }
             form.Close();
         }
 

@@ -98,10 +98,12 @@ namespace LorviRo.Tests
             using (Dialogs.Answer().On<ServiceTaskEditForm>(dlg =>
             {
                 Ui.Get<ComboBoxEdit>(dlg, "comUnit").SelectedIndex = 2;
+                Ui.Get<ComboBoxEdit>(dlg, "cbbSeverIp").Text = "127.0.0.2";
                 Ui.Click(Ui.Get<Control>(dlg, "btnOK"));
             }))
                 Ui.Click(form, "btnUpdate");
             Assert.Equal("2", Db.Scalar("select monitor_unit from conf_services_task"));
+            Assert.Equal("127.0.0.2", Db.Scalar("select server_ip from conf_services_task"));
             using (Dialogs.Answer())
                 Ui.Click(form, "btnEnableDisable");
             Assert.Equal("1", Db.Scalar("select enabled from conf_services_task"));

@@ -25,6 +25,16 @@ namespace LorviRo.Tests
             Application.DoEvents();
         }
 
+        /// <summary>Picks a node with the mouse, which the manager remembers across reloads.</summary>
+        private static void Click(ObjTaskManager manager, TreeNode node)
+        {
+            TreeView tree = Ui.Get<TreeView>(manager, "treeTaskRule");
+            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, node.Bounds.X + 2, node.Bounds.Y + 2, 0);
+            Ui.Call(tree, "OnMouseDown", click);
+            Ui.Call(tree, "OnMouseUp", click);
+            Application.DoEvents();
+        }
+
         [Fact]
         public void GroupsLoad_EquipmentEnableDisable_ProcessAddDelete()
         {
@@ -50,11 +60,15 @@ namespace LorviRo.Tests
                 Ui.Click(Ui.Get<Control>(manager, "btnStatus"));
                 Assert.Contains("重复", d.All);
             }
-            Select(manager, equip.Nodes.Cast<TreeNode>().First(n => n.Text.Contains("甲")));
+            Click(manager, equip.Nodes.Cast<TreeNode>().First(n => n.Text.Contains("甲")));
             Assert.Equal("服务器甲", detail.Nodes[0].GetValue(1));
             using (Dialogs.Answer())
                 Ui.Click(Ui.Get<Control>(manager, "btnStatus"));
             Pump(() => Db.Scalar("select isvalid from equip_task where task_id='T1'") == "1");
+            // The reload dropped the clicked node: it is not selected again.
+            TreeView tree = Ui.Get<TreeView>(manager, "treeTaskRule");
+            Pump(() => equip.Nodes.Cast<TreeNode>().Any(n => n.Text.Contains("甲") && n.ImageIndex == 0));
+            Assert.Same(tree, tree.SelectedNode.TreeView);
 
             TreeNode process = Group(manager, "processStatusNode");
             Select(manager, process);
@@ -72,6 +86,7 @@ namespace LorviRo.Tests
             using (Dialogs.Answer())
                 Ui.Click(Ui.Get<Control>(manager, "btnTaskDel"));
             Assert.Equal(0, Db.Count("conf_process_task") + Db.Count("conf_process_task_obj"));
+            Assert.Equal(0, process.Nodes.Count);
             frame.Close();
         }
     }

@@ -77,6 +77,39 @@ namespace LorviRo.Tests
             }
         }
 
+        /// <summary>Clicks the tick box of a start screen, as the user does.</summary>
+        private static void TickStartScreen(SystemParamsConf form, int row)
+        {
+            DevExpress.XtraTreeList.TreeList list = Ui.Get<DevExpress.XtraTreeList.TreeList>(form, "tlFuncList");
+            TreeView view = Ui.Get<TreeView>(list, "view");
+            int y = view.Top + view.Nodes[row].Bounds.Y + 2;
+            int x = Enumerable.Range(0, view.Left + view.Nodes[row].Bounds.X).First(i => list.CalcHitInfo(new System.Drawing.Point(i, y)).HitInfoType == DevExpress.XtraTreeList.HitInfoType.StateImage);
+            Ui.Call(form, "tlFuncList_MouseDown", list, new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+        }
+
+        [Fact]
+        public void StartScreen_EachSaveKeepsOneRowForTheUser()
+        {
+            Db.Exec("delete from system_config where param_name='DEFAULT_DISPLAY'");
+            SystemParamsConf form = OpenParameters();
+            Control apply = Ui.Get<Control>(form, "sbApply");
+            TickStartScreen(form, 1);
+            using (Dialogs.Answer())
+                Ui.Click(apply);
+            TickStartScreen(form, 1);
+            using (Dialogs.Answer())
+                Ui.Click(apply);
+            Assert.Equal(0, Db.Count("system_config", "param_name='DEFAULT_DISPLAY'"));
+            TickStartScreen(form, 2);
+            using (Dialogs.Answer())
+            {
+                Ui.Click(apply);
+                Ui.Click(Ui.Get<Control>(form, "sbOK"));
+            }
+            Assert.Equal("0103", Db.Scalar("select param_funid from system_config where param_name='DEFAULT_DISPLAY'"));
+            Assert.Equal(1, Db.Count("system_config", "param_name='DEFAULT_DISPLAY'"));
+        }
+
         [Fact]
         public void TheStartsPath_UnknownNumberGivesItsTextAndAFunctionReturnsItsForm()
         {

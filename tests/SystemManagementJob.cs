@@ -156,6 +156,17 @@ namespace LorviRo.Tests
             Assert.True(software > 0);
             Assert.Equal(0, services);
             Assert.Equal("采集服务器一", Db.Scalar("select user_label from conf_pc_server where id='" + Server + "'"));
+
+            // 属性 on a server of another type opens that server's own row.
+            tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text.Contains("127.0.0.2"));
+            string unixLabel = null;
+            using (Dialogs.Answer().On<FrmGREAtt>(dlg =>
+            {
+                unixLabel = Ui.Get<Control>(dlg, "ctrls").Controls.OfType<TextEdit>().First(t => (string)t.Tag == "user_label").Text;
+                dlg.Close();
+            }))
+                Ui.Click(form, "barBtnLeftConf");
+            Assert.Equal("UNIX服务器", unixLabel);
             form.Close();
         }
     }

@@ -202,7 +202,7 @@ namespace LorviRo.Tests
                 Ui.Click(form, "barBtnAck");
                 Assert.Contains("确认成功", d.All);
             }
-            Assert.Equal(1, Db.Count("conf_ne", "id='" + NewRouter + "'"));
+            Assert.Equal("0101", Db.Scalar("select property from conf_ne where id='" + NewRouter + "'"));
             Assert.Equal("N", Db.Scalar("select useable_flag from topo_update_info where device_id='" + NewRouter + "'"));
 
             ((EquipItem)Ui.Get<GridView>(form, "gridViewDelete").GetRow(0)).IsChecked = true;

@@ -117,10 +117,10 @@ namespace LorviRo.FileMonitorTask
             this.tbName.Text = this.fileMonitorTaskEntry.GetTaskName();
             this.cbbPeriodUnit.Text = this.fileMonitorTaskEntry.StrRepeatPeriodUnit;
             string taskPeriod = this.fileMonitorTaskEntry.StrRepeatPeriod;
-            // StrRepeatPeriod holds the number followed by its unit, so "5分钟" with unit "分钟"
+            // StrRepeatPeriod holds the number, a space and its unit, so "5 分钟" with unit "分钟"
             // leaves "5". cbbPeriodUnit has to be set first, because its text is what gets cut
             // off.
-            taskPeriod = taskPeriod.Remove(taskPeriod.IndexOf(this.cbbPeriodUnit.Text));
+            taskPeriod = taskPeriod.Remove(taskPeriod.IndexOf(this.cbbPeriodUnit.Text)).Trim();
             this.cbbPeriod.Text = taskPeriod;
             this.FileServerIp.Text = this.fileMonitorTaskEntry.FileServerIp;
             this.tbPort.Text = this.fileMonitorTaskEntry.CollectPort;

@@ -145,7 +145,8 @@ namespace LorviRo.TopoCollectResultMng
         /// </summary>
         public static string GetEquipTypeEnByCh(string chName)
         {
-            // Routers and switches share the conf_ne table. Unknown names give "", so callers must
+            // Routers and switches share the conf_ne table. EquipItem.EquipType gives the Chinese
+            // label, the result table the raw type. Unknown names give "", so callers must
             // handle an empty table name.
             switch (chName)
             {
@@ -158,12 +159,15 @@ namespace LorviRo.TopoCollectResultMng
                 case "Probe":
                     return "conf_ne_probe";
                 case "FireWall":
+                case "防火墙":
                     return "conf_sec_firewall";
                 case "Pwdevice":
                     return "conf_sec_pwdevice";
                 case "router":
+                case "路由器":
                     return "conf_ne";
                 case "switch":
+                case "交换机":
                     return "conf_ne";
                 case "unknowndevice":
                     return "conf_unknown_device";
