@@ -89,6 +89,18 @@ namespace LorviRo
         public ObjTaskManager()
         {
             InitializeComponent();
+            // Mono paints the selected node in the tree's own colours while the tree has no focus,
+            // where .NET keeps the colours that AfterSelect gives the node; the text is drawn here.
+            treeTaskRule.DrawMode = TreeViewDrawMode.OwnerDrawText;
+            treeTaskRule.DrawNode += treeTaskRule_DrawNode;
+        }
+
+        private void treeTaskRule_DrawNode(object sender, DrawTreeNodeEventArgs e)
+        {
+            using (SolidBrush back = new SolidBrush(e.Node.BackColor.IsEmpty ? treeTaskRule.BackColor : e.Node.BackColor))
+                e.Graphics.FillRectangle(back, e.Bounds);
+            TextRenderer.DrawText(e.Graphics, e.Node.Text, treeTaskRule.Font, e.Bounds,
+                e.Node.ForeColor.IsEmpty ? treeTaskRule.ForeColor : e.Node.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.NoPrefix);
         }
 
         /// <summary>
