@@ -95,6 +95,16 @@ namespace LorviRo
             treeTaskRule.DrawNode += treeTaskRule_DrawNode;
         }
 
+        /// <summary>
+        /// Selects the node last picked with the mouse, unless a reload dropped it: .NET ignores
+        /// such a node, where Mono would select it.
+        /// </summary>
+        private void SelectMouseNode()
+        {
+            if (mouseSelNode == null || mouseSelNode.TreeView != null)
+                treeTaskRule.SelectedNode = mouseSelNode;
+        }
+
         private void treeTaskRule_DrawNode(object sender, DrawTreeNodeEventArgs e)
         {
             using (SolidBrush back = new SolidBrush(e.Node.BackColor.IsEmpty ? treeTaskRule.BackColor : e.Node.BackColor))
@@ -193,9 +203,7 @@ namespace LorviRo
 
                 if (refreshing)
                 {
-                    // A node the reload dropped is not selected again, as .NET ignores it.
-                    if (mouseSelNode == null || mouseSelNode.TreeView != null)
-                        treeTaskRule.SelectedNode = mouseSelNode;
+                    SelectMouseNode();
                 }
                 else
                 {
@@ -259,9 +267,7 @@ namespace LorviRo
 
                 if (refreshing)
                 {
-                    // A node the reload dropped is not selected again, as .NET ignores it.
-                    if (mouseSelNode == null || mouseSelNode.TreeView != null)
-                        treeTaskRule.SelectedNode = mouseSelNode;
+                    SelectMouseNode();
                 }
                 else
                 {
@@ -344,9 +350,7 @@ namespace LorviRo
 
                 if (refreshing)
                 {
-                    // A node the reload dropped is not selected again, as .NET ignores it.
-                    if (mouseSelNode == null || mouseSelNode.TreeView != null)
-                        treeTaskRule.SelectedNode = mouseSelNode;
+                    SelectMouseNode();
                 }
                 else
                 {
@@ -433,9 +437,7 @@ namespace LorviRo
 
                 if (refreshing)
                 {
-                    // A node the reload dropped is not selected again, as .NET ignores it.
-                    if (mouseSelNode == null || mouseSelNode.TreeView != null)
-                        treeTaskRule.SelectedNode = mouseSelNode;
+                    SelectMouseNode();
                 }
                 else
                 {
