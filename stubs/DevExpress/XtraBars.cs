@@ -506,9 +506,12 @@ namespace DevExpress.XtraBars.Docking
             {
                 if (panel.Parent != null)
                     continue;
-                // A tabbed Fill panel shows where its saved parent sits.
-                DockingStyle dock = panel.Dock == DockingStyle.Fill && panel.SavedParent != null ? panel.SavedParent.Dock : panel.Dock;
-                panel.HostDock(dock);
+                // A tabbed Fill panel shares the area where its saved parent sits, a tab each.
+                Control hosted = panel;
+                if (panel.Dock == DockingStyle.Fill && panel.SavedParent != null && panel.SavedTabbed)
+                    hosted = new DockTabs(panel.SavedParent, panel);
+                else
+                    panel.HostDock(panel.Dock);
                 int index = form.Controls.Count;
                 for (int i = 0; i < form.Controls.Count; i++)
                 {
@@ -518,13 +521,49 @@ namespace DevExpress.XtraBars.Docking
                         break;
                     }
                 }
-                form.Controls.Add(panel);
-                form.Controls.SetChildIndex(panel, index);
+                form.Controls.Add(hosted);
+                form.Controls.SetChildIndex(hosted, index);
             }
         }
 
         public void BeginInit() { initializing = true; }
         public void EndInit() { initializing = false; Host(); }
+    }
+
+    /// <summary>A panel and the panel tabbed onto it, each on a tab while it is shown, at the first one's
+    /// dock and size; hidden while neither is shown.</summary>
+    internal class DockTabs : TabControl
+    {
+        private readonly DockPanel[] panels;
+
+        internal DockTabs(DockPanel parent, DockPanel tabbed)
+        {
+            panels = new DockPanel[] { parent, tabbed };
+            Size = parent.Size;
+            Alignment = TabAlignment.Bottom;
+            foreach (DockPanel panel in panels)
+            {
+                TabPage page = new TabPage(panel.Text);
+                page.Controls.Add(panel);
+                panel.HostDock(DockingStyle.Fill);
+                panel.VisibilityChanged = Arrange;
+            }
+            Arrange(parent);
+            Dock = DockPanel.ToDockStyle(parent.Dock);
+        }
+
+        private void Arrange(DockPanel changed)
+        {
+            TabPages.Clear();
+            foreach (DockPanel panel in panels)
+            {
+                if (panel.Visibility == DockVisibility.Visible)
+                    TabPages.Add((TabPage)panel.Parent);
+            }
+            if (changed.Visibility == DockVisibility.Visible)
+                SelectedTab = (TabPage)changed.Parent;
+            Visible = TabCount > 0;
+        }
     }
 
     public class DockPanel : Panel
@@ -543,6 +582,8 @@ namespace DevExpress.XtraBars.Docking
             Button close = new Button();
             close.Text = "×";
             close.Width = 20;
+            // Mono draws a button's text only where its line fits 4 px inside the border: 20 px needs 7 pt.
+            close.Font = new Font(close.Font.FontFamily, 7f, FontStyle.Bold);
             close.Dock = System.Windows.Forms.DockStyle.Right;
             close.Click += (s, e) => ClosePanel();
             caption.Controls.Add(title);
@@ -566,21 +607,34 @@ namespace DevExpress.XtraBars.Docking
 
         internal void HostDock(DockingStyle style)
         {
-            switch (style)
-            {
-                case DockingStyle.Bottom: base.Dock = System.Windows.Forms.DockStyle.Bottom; break;
-                case DockingStyle.Right: base.Dock = System.Windows.Forms.DockStyle.Right; break;
-                case DockingStyle.Left: base.Dock = System.Windows.Forms.DockStyle.Left; break;
-                case DockingStyle.Top: base.Dock = System.Windows.Forms.DockStyle.Top; break;
-                default: base.Dock = System.Windows.Forms.DockStyle.Fill; break;
-            }
+            base.Dock = ToDockStyle(style);
             Visible = visibility == DockVisibility.Visible;
         }
+
+        internal static System.Windows.Forms.DockStyle ToDockStyle(DockingStyle style)
+        {
+            switch (style)
+            {
+                case DockingStyle.Bottom: return System.Windows.Forms.DockStyle.Bottom;
+                case DockingStyle.Right: return System.Windows.Forms.DockStyle.Right;
+                case DockingStyle.Left: return System.Windows.Forms.DockStyle.Left;
+                case DockingStyle.Top: return System.Windows.Forms.DockStyle.Top;
+                default: return System.Windows.Forms.DockStyle.Fill;
+            }
+        }
+
+        internal Action<DockPanel> VisibilityChanged;
 
         public DockVisibility Visibility
         {
             get { return visibility; }
-            set { visibility = value; Visible = value == DockVisibility.Visible; }
+            set
+            {
+                visibility = value;
+                Visible = value == DockVisibility.Visible;
+                if (VisibilityChanged != null)
+                    VisibilityChanged(this);
+            }
         }
 
         public void ClosePanel()
