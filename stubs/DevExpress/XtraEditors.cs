@@ -452,6 +452,13 @@ namespace DevExpress.XtraEditors
             if (EditValueChanged != null)
                 EditValueChanged(this, eventargs);
         }
+
+        // After a modal box closes, Mono's picker takes no keyboard focus from a click.
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            Focus();
+            base.OnMouseDown(e);
+        }
     }
 
     /// <summary>Mono draws a button's text only where its whole line fits 4 px inside the border: at the
