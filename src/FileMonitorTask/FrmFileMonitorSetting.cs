@@ -1082,6 +1082,8 @@ namespace LorviRo.FileMonitorTask
                 dtPeriod.CustomFormat = "HH:mm";
                 dtPeriod.Width = 100;
             }
+            // Mono's picker takes a new CustomFormat without repainting, and its fields get their click areas when painted.
+            dtPeriod.Invalidate();
             // _formState is set only by the add constructor. A default file-name pattern therefore
             // goes in only when adding, and an edited task keeps its saved name.
             if (this._formState == "add")
