@@ -115,6 +115,7 @@ namespace LorviRo
                 InitNormal();       // 初始化基本参数
                 InitDefaultDisplayTree();   // 初始化默认显示界面树
                 InitAlarmSound();   // 获取告警声音配置
+                ShowCurrSetting();     //得到系统提示信息配置
 
                 // Change handlers are attached only after the stored values are loaded, so loading
                 // them does not mark controls as changed or enable Apply.
@@ -132,8 +133,6 @@ namespace LorviRo
 
                 ClsCommonFun.InitIcon(this);
                 lblCommentate.Text = "选中或取消选中单选按钮，可以设置或取消系统默认启动界面。";
-
-                ShowCurrSetting();     //得到系统提示信息配置
             }
             catch (Exception ex)
             {

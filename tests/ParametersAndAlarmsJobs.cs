@@ -19,8 +19,11 @@ namespace LorviRo.Tests
         [Fact]
         public void SystemParameters_ShowApplyAndSoundFiles()
         {
-            Db.Exec("update system_config set param_value='90' where param_id=13");
+            Db.Exec("update system_config set param_value='90' where param_id=13", "delete from self_notify_setting",
+                "insert into self_notify_setting values('Taskbar','Y','N','N','N','AlarmLevel','1')");
             SystemParamsConf form = OpenParameters();
+            // The stored notices are loaded before the change handlers: nothing to apply yet.
+            Assert.False(Ui.Get<Control>(form, "sbApply").Enabled);
             Assert.Equal("smtp.example.com", Ui.Get<TextEdit>(form, "teMailServer").Text);
             Assert.Equal("90", Ui.Get<SpinEdit>(form, "seHistoryAlarm").Text);
 
