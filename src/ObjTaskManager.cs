@@ -105,12 +105,25 @@ namespace LorviRo
                 treeTaskRule.SelectedNode = mouseSelNode;
         }
 
+        /// <summary>
+        /// Clears a group's tasks. .NET's tree moves its selection to the group when the selected
+        /// task is removed; Mono's keeps the removed node or moves it elsewhere.
+        /// </summary>
+        private void ClearGroup(TreeNode group)
+        {
+            if (treeTaskRule.SelectedNode != null && treeTaskRule.SelectedNode.Parent == group)
+                treeTaskRule.SelectedNode = group;
+            group.Nodes.Clear();
+        }
+
         private void treeTaskRule_DrawNode(object sender, DrawTreeNodeEventArgs e)
         {
-            using (SolidBrush back = new SolidBrush(e.Node.BackColor.IsEmpty ? treeTaskRule.BackColor : e.Node.BackColor))
+            // As under .NET, the focused tree shows its selected node in the highlight colours.
+            bool highlight = e.Node == treeTaskRule.SelectedNode && treeTaskRule.Focused;
+            using (SolidBrush back = new SolidBrush(highlight ? SystemColors.Highlight : e.Node.BackColor.IsEmpty ? treeTaskRule.BackColor : e.Node.BackColor))
                 e.Graphics.FillRectangle(back, e.Bounds);
             TextRenderer.DrawText(e.Graphics, e.Node.Text, treeTaskRule.Font, e.Bounds,
-                e.Node.ForeColor.IsEmpty ? treeTaskRule.ForeColor : e.Node.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.NoPrefix);
+                highlight ? SystemColors.HighlightText : e.Node.ForeColor.IsEmpty ? treeTaskRule.ForeColor : e.Node.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.NoPrefix);
         }
 
         /// <summary>
@@ -163,7 +176,7 @@ namespace LorviRo
             if (!this.Disposing && !this.IsDisposed)
             {
                 System.Collections.Generic.List<ServiceTask> tasklist = e.Result as List<ServiceTask>;
-                serverStatusNode.Nodes.Clear();
+                ClearGroup(serverStatusNode);
 
                 List<ServiceTaskObj> serversList;
                 TreeNode node;
@@ -235,7 +248,7 @@ namespace LorviRo
             if (!this.Disposing && !this.IsDisposed)
             {
                 System.Collections.Generic.List<ProcessTask> tasklist = e.Result as List<ProcessTask>;
-                processStatusNode.Nodes.Clear();
+                ClearGroup(processStatusNode);
 
                 List<ProcessTaskObj> serversList;
                 TreeNode node;
@@ -298,7 +311,7 @@ namespace LorviRo
                 System.Collections.Hashtable allTaskList = e.Result as System.Collections.Hashtable;
                 if (allTaskList != null)
                 {
-                    confCollectionNode.Nodes.Clear();
+                    ClearGroup(confCollectionNode);
                     foreach (DictionaryEntry entry in allTaskList)
                     {
                         bool addNode = false;
@@ -391,7 +404,7 @@ namespace LorviRo
                 System.Collections.Hashtable allTaskList = e.Result as System.Collections.Hashtable;
                 if (allTaskList != null)
                 {
-                    equipStatusNode.Nodes.Clear();
+                    ClearGroup(equipStatusNode);
                     foreach (DictionaryEntry entry in allTaskList)
                     {
                         bool addNode = false;

@@ -82,6 +82,13 @@ namespace LorviRo.Tests
                 Ui.Click(Ui.Get<Control>(manager, "btnTaskAdd"));
             Pump(() => process.Nodes.Count == 1);
             Assert.Equal(1, Db.Count("conf_process_task_obj"));
+            // Enabling it reloads the group: as under .NET, the selection and the buttons move to the group.
+            Select(manager, process.Nodes[0]);
+            using (Dialogs.Answer())
+                Ui.Click(Ui.Get<Control>(manager, "btnStatus"));
+            Pump(() => process.Nodes.Count == 1 && process.Nodes[0].ImageIndex == 1);
+            Assert.Same(process, tree.SelectedNode);
+            Assert.False(Ui.Get<Control>(manager, "btnStatus").Enabled);
             Select(manager, process.Nodes[0]);
             using (Dialogs.Answer())
                 Ui.Click(Ui.Get<Control>(manager, "btnTaskDel"));
