@@ -63,7 +63,7 @@ namespace LorviRo.Host
                 timer.Start();
                 Application.Run(context);
             }
-            else
+            else if (string.IsNullOrEmpty(err))
                 Console.WriteLine("功能 " + funIndex + " 已完成");
             return 0;
         }
