@@ -95,8 +95,9 @@ namespace LorviRo
                 dbAgent.ExeNonQuery(sql);
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ObvarelMessageBox.Show(ex.Message);
             }
         }
 
@@ -141,8 +142,9 @@ namespace LorviRo
                 sql = " insert into conf_services_task_obj(entity_id,task_id,services_id) select '" + NEW_GUID + "', '" + ServiceTaskForm.defalutTask + "', id from conf_services where id not in (select services_id from conf_services_task_obj) and is_key=1";
                 dbAgent.ExeNonQuery(sql);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ObvarelMessageBox.Show(ex.Message);
             }
         }
 
