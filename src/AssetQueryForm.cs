@@ -32,6 +32,7 @@ namespace LorviRo
         /// </summary>
         private DataTable dtResDistinct;
         private static int nodeIndex = 0;
+        private string lastQuerySql;
         private ObvarelGeneralResMng.ClsFunctionModel _CfuncModel;
         private string errDescription;
         private DevExpress.XtraEditors.GroupControl groupBoxEx1;
@@ -367,6 +368,11 @@ namespace LorviRo
                 else
                     strSql = "select * from " + dtDic.Rows[0]["TABLENAME"] + " where " + selectValue + " like '%" + searchText + "%' order by ID ASC";
 
+                if (strSql != lastQuerySql)
+                {
+                    nodeIndex = 0;
+                    lastQuerySql = strSql;
+                }
                 dtRes = agent.ExeQuery(strSql);
                 strSql.Replace("*", "distinct(this.cboCon.SelectedValue.ToString())");
                 dtResDistinct = agent.ExeQuery(strSql);
