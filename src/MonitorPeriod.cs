@@ -11,7 +11,7 @@ namespace LorviRo
         private const string SECOND_PREFIX = "0/";
         private const string MINUTE_PREFIX = "0 0/";
         private const string HOUR_PREFIX = "0 0 0/";
-        private const string DAY_PREFIX = "0 0 0 0/";
+        private const string DAY_PREFIX = "0 0 0 1/";
 
         /// <summary>
         /// Only the prefix decides the unit. Anything that is neither a day nor an hour expression

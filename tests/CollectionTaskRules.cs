@@ -81,7 +81,7 @@ namespace LorviRo.Tests
             EquipCollectTaskEntry entry = new EquipCollectTaskEntry();
             entry.Period = "3";
             entry.PeriodUnit = "天";
-            Assert.Equal("0 0 0 0/3 * ?", Ui.Call(entry, "GetColloctTime"));
+            Assert.Equal("0 0 0 1/3 * ?", Ui.Call(entry, "GetColloctTime"));
             entry.PeriodUnit = "小时";
             Assert.Equal("0 0 0/3 * * ?", Ui.Call(entry, "GetColloctTime"));
 

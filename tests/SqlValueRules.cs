@@ -44,7 +44,7 @@ namespace LorviRo.Tests
                 Assert.Equal(7, value);
                 Assert.Equal(u, unit);
             }
-            Assert.Equal("0 0 0 0/7 * ?", MonitorPeriod.PeriodValueAndUnitToCollectExpress(7, 2));
+            Assert.Equal("0 0 0 1/7 * ?", MonitorPeriod.PeriodValueAndUnitToCollectExpress(7, 2));
             Assert.Equal("0 0/7 * * * ?", MonitorPeriod.PeriodValueAndUnitToCollectExpress(7, 9));
             Assert.Equal("7小时", MonitorPeriod.Display(7, 1));
             Assert.Equal("7分钟", MonitorPeriod.Display(7, 9));

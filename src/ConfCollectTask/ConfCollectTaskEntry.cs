@@ -519,7 +519,7 @@ namespace LorviRo.ConfCollectTask
                     strRet = "0 0 0/" + Convert.ToString(iPeriod) + " * * ?";
                     break;
                 case "天":
-                    strRet = "0 0 0 0/" + Convert.ToString(iPeriod) + " * ?";
+                    strRet = "0 0 0 1/" + Convert.ToString(iPeriod) + " * ?";
                     break;
                 default:
                     break;
