@@ -37,9 +37,9 @@ namespace LorviRo
 			// 为空转为数据库对应的Null
             if (objValue == null || objValue as System.DBNull != null)
                 return "null";
-			// ToString uses the current culture, so a decimal separator may come out as a comma
-			// (1.5 gives "1,5") and split the SQL value.
-			return System.Convert.ToDouble(objValue).ToString();
+			// ToString uses the invariant culture, so the decimal separator is always a dot
+			// (1.5 gives "1.5") and the SQL value stays whole.
+			return System.Convert.ToDouble(objValue).ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		/// <summary>
