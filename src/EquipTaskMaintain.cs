@@ -455,6 +455,7 @@ namespace LorviRo
             catch (Exception e1)
             {
                 Debug.Write(e1.ToString());
+                ShowErrorMsg("保存失败：" + e1.Message);
             }
         }
         /// <summary>
