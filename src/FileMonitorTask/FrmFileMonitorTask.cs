@@ -777,11 +777,12 @@ namespace LorviRo.FileMonitorTask
 				return;
 			}
 
-			// A failed DelTask shows the failure message but does not return. The item is still
-			// removed from the list, and the success message is also shown afterwards.
+			// A failed DelTask shows the failure message and returns, leaving the item in the
+			// list.
 			if (!fileMonitorTaskEntry.DelTask())
 			{
 				ClsShowSuggestMessage.ShowDeleteMessage(strModelName, curTitle, false);
+				return;
 			}  
 			// Only the detail fields are cleared, and only when the list becomes empty. Otherwise
 			// the details of the removed task stay on screen until the selection changes.
