@@ -440,6 +440,7 @@ namespace LorviRo
 			if(e.Action != TreeViewAction.ByMouse)
 			{
 				tvwServer.SelectedNode = null;
+				ClearInfo(true);
 				return;
 			}
 

@@ -22,6 +22,12 @@ namespace LorviRo.Tests
             FrmAlarmResAction form = Application.OpenForms.OfType<FrmAlarmResAction>().Last();
             TreeView tree = Ui.Get<TreeView>(form, "tvwServer");
             tree.ExpandAll();
+            ClickServer(tree);
+            return form;
+        }
+
+        private static void ClickServer(TreeView tree)
+        {
             // The form answers only a mouse selection: click the server's node.
             System.Drawing.Rectangle b = All(tree.Nodes).First(n => (n.Tag as string) == MonitoringJobs.Server).Bounds;
             MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, b.X + 4, b.Y + b.Height / 2, 0);
@@ -29,7 +35,6 @@ namespace LorviRo.Tests
             Ui.Call(tree, "OnMouseUp", click);
             Application.DoEvents();
             Assert.Equal(MonitoringJobs.Server, tree.SelectedNode.Tag);
-            return form;
         }
 
         private static System.Collections.Generic.IEnumerable<TreeNode> All(TreeNodeCollection nodes)
@@ -75,6 +80,19 @@ namespace LorviRo.Tests
                 Ui.Click(form, "barBtnModify");
             Assert.Equal("/usr/local/bin", Db.Scalar("select file_path from alarm_response_action"));
 
+            // A selection moved by keyboard leaves no server chosen, and no row to modify.
+            TreeView tree = Ui.Get<TreeView>(form, "tvwServer");
+            list.Items[0].Selected = true;
+            tree.Focus();
+            Ui.Call(tree, "OnKeyDown", new KeyEventArgs(Keys.Up));
+            Assert.Null(tree.SelectedNode);
+            using (Dialogs d = Dialogs.Answer())
+            {
+                Ui.Click(form, "barBtnModify");
+                Assert.Equal("请先选中一行!", d.All);
+            }
+
+            ClickServer(tree);
             list.Items[0].Selected = true;
             using (Dialogs.Answer())
                 Ui.Click(form, "barBtnDelete");
