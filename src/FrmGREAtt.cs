@@ -1644,26 +1644,27 @@ namespace LorviRo
 			for(int i = 0; i < ch1.Length; i++)
 			{
 				char p = ch1[i];
-				if(! char.IsDigit(p) && p != '.') return false;
+				if((p < '0' || p > '9') && p != '.') return false;
 			}
 			char[] ch2 = tbValue2.Text.ToCharArray();
 			for(int i = 0; i < ch2.Length; i++)
 			{
 				char p = ch2[i];
-				if(! char.IsDigit(p) && p != '.') return false;
+				if((p < '0' || p > '9') && p != '.') return false;
 			}
 			char[] ch3 = tbValue3.Text.ToCharArray();
 			for(int i = 0; i < ch3.Length; i++)
 			{
 				char p = ch3[i];
-				if(! char.IsDigit(p) && p != '.') return false;
+				if((p < '0' || p > '9') && p != '.') return false;
 			}
 			char[] ch4 = tbValue4.Text.ToCharArray();
 			for(int i = 0; i < ch4.Length; i++)
 			{
 				char p = ch4[i];
-				if(! char.IsDigit(p) && p != '.') return false;
+				if((p < '0' || p > '9') && p != '.') return false;
 			}
+			if(!FrmGREAttPerfAdd.HasValidDots(tbValue1.Text) || !FrmGREAttPerfAdd.HasValidDots(tbValue2.Text) || !FrmGREAttPerfAdd.HasValidDots(tbValue3.Text) || !FrmGREAttPerfAdd.HasValidDots(tbValue4.Text)) return false;
 			return true;
 		}
 

@@ -566,7 +566,7 @@ namespace LorviRo
 			foreach (char c in this.tbValue1.Text.ToCharArray())
 			{
 				theChar = c;
-				if (char.IsDigit(theChar) == true || theChar == '.')
+				if ((theChar >= '0' && theChar <= '9') || theChar == '.')
 				{
 				}
 				else
@@ -578,7 +578,7 @@ namespace LorviRo
 			foreach (char c in this.tbValue2.Text.ToCharArray())
 			{
 				theChar = c;
-				if (char.IsDigit(theChar) == true || theChar == '.')
+				if ((theChar >= '0' && theChar <= '9') || theChar == '.')
 				{
 				}
 				else
@@ -590,7 +590,7 @@ namespace LorviRo
 			foreach (char c in this.tbValue3.Text.ToCharArray())
 			{
 				theChar = c;
-				if (char.IsDigit(theChar) == true || theChar == '.')
+				if ((theChar >= '0' && theChar <= '9') || theChar == '.')
 				{
 				}
 				else
@@ -602,7 +602,7 @@ namespace LorviRo
 			foreach (char c in this.tbValue4.Text.ToCharArray())
 			{
 				theChar = c;
-				if (char.IsDigit(theChar) == true || theChar == '.')
+				if ((theChar >= '0' && theChar <= '9') || theChar == '.')
 				{
 				}
 				else
@@ -611,7 +611,24 @@ namespace LorviRo
 				}
 			}
 
+			if (!HasValidDots(this.tbValue1.Text) || !HasValidDots(this.tbValue2.Text) || !HasValidDots(this.tbValue3.Text) || !HasValidDots(this.tbValue4.Text))
+			{
+				return false;
+			}
+
 			return true;
+		}
+
+		/// <summary>
+		/// An empty text passes. Otherwise the text may hold at most one '.' and must hold at
+		/// least one character that is not '.'.
+		/// </summary>
+		internal static bool HasValidDots(string text)
+		{
+			if (text == "")
+				return true;
+			int dots = text.Length - text.Replace(".", "").Length;
+			return dots <= 1 && dots < text.Length;
 		}
 
 		private void btAdd_Click(object sender, System.EventArgs e)

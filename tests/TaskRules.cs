@@ -82,6 +82,12 @@ namespace LorviRo.Tests
                     Ui.Click(Ui.Get<Control>(add, "btAdd"));
                     Assert.Equal("请按照从上到下渐大的顺序选择门限!", d.All);
                 }
+                Ui.Get<TextEdit>(add, "tbValue1").Text = "1.2.3";
+                using (Dialogs d = Dialogs.Answer())
+                {
+                    Ui.Click(Ui.Get<Control>(add, "btAdd"));
+                    Assert.StartsWith("性能门限值应为数字格式!", d.All);
+                }
                 Ui.Get<TextEdit>(add, "tbValue1").Text = "";
                 Ui.Get<TextEdit>(add, "tbValue2").Text = "";
                 using (Dialogs d = Dialogs.Answer())
