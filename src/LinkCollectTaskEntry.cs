@@ -415,7 +415,7 @@ namespace LorviRo
                     strTime = "0 0 0/" + Convert.ToString(iPeriod) + " * * ?";
                     break;
                 case "天":
-                    strTime = "0 0 0 0/" + Convert.ToString(iPeriod) + " * ?";
+                    strTime = "0 0 0 1/" + Convert.ToString(iPeriod) + " * ?";
                     break;
                 default:
                     break;

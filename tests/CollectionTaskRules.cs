@@ -84,6 +84,14 @@ namespace LorviRo.Tests
             Assert.Equal("0 0 0 1/3 * ?", Ui.Call(entry, "GetColloctTime"));
             entry.PeriodUnit = "小时";
             Assert.Equal("0 0 0/3 * * ?", Ui.Call(entry, "GetColloctTime"));
+            LinkCollectTaskEntry link = new LinkCollectTaskEntry();
+            link.Period = "3";
+            link.PeriodUnit = "天";
+            Assert.Equal("0 0 0 1/3 * ?", Ui.Call(link, "GetColloctTime"));
+            ConfCollectTask.ConfCollectTaskEntry conf = new ConfCollectTask.ConfCollectTaskEntry();
+            conf.Period = "3";
+            conf.PeriodUnit = "天";
+            Assert.Equal("0 0 0 1/3 * ?", Ui.Call(conf, "GetColloctTime"));
 
             using (FileMonitorTask.FrmFileMonitorSetting dlg = new FileMonitorTask.FrmFileMonitorSetting())
             {
