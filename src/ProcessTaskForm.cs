@@ -742,8 +742,17 @@ namespace LorviRo
             // The toggle is committed at once as an update, and the details are then refreshed so
             // the caption, icon and state text match the new value.
             task.Enabled = !task.Enabled;
-            task.State = State.Updated;
-            task.Commit();
+            try
+            {
+                task.State = State.Updated;
+                task.Commit();
+            }
+            catch (Exception)
+            {
+                task.Enabled = !task.Enabled;
+                ClsShowSuggestMessage.ShowStartOrStopMessage(strModelName, this.lstTaskList.SelectedItem.ToString(), false, !task.Enabled);
+                return;
+            }
             RefreshTaskDetails(task);
             ClsShowSuggestMessage.ShowStartOrStopMessage(strModelName, this.lstTaskList.SelectedItem.ToString(), true, task.Enabled);
         }

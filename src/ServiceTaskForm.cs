@@ -777,8 +777,17 @@ namespace LorviRo
             // Flips the state and commits at once, with no confirmation. The refresh below then
             // swaps the caption, the menu image and the list icon.
             task.Enabled = !task.Enabled;
-            task.State = State.Updated;
-            task.Commit();
+            try
+            {
+                task.State = State.Updated;
+                task.Commit();
+            }
+            catch (Exception)
+            {
+                task.Enabled = !task.Enabled;
+                ClsShowSuggestMessage.ShowStartOrStopMessage(strModelName, lstTaskList.SelectedItem.ToString(), false, !task.Enabled);
+                return;
+            }
 
             RefreshTaskDetails(task);
 
