@@ -72,7 +72,13 @@ namespace LorviRo
             }
             if (refDt != null)
             {
-
+                foreach (DataRow row in refDt.Rows)
+                {
+                    ListViewItem kept = new ListViewItem(row[1].ToString());
+                    kept.SubItems.Add(row[0].ToString());
+                    kept.SubItems.Add(row[3].ToString());
+                    ListViewEx1.Items.Add(kept);
+                }
             }
             else
             {
