@@ -93,6 +93,7 @@ namespace LorviRo
                 {
                     components.Dispose();
                 }
+                ClsCommonFun.ObjUserLabelChange -= new ObjUserLabelChangeEventHandler(ClsCommonFun_ObjUserLabelChange);
             }
             base.Dispose(disposing);
         }
@@ -733,14 +734,14 @@ namespace LorviRo
                     strsql = "delete from " + Dtbn.Rows[0][0].ToString() + " where " + vRow["PARENTFIELD"].ToString() + "='" + objId + "'";
                     Pub._DBAgent.ExeNonQuery(strsql);
                     // Port rows have more dependants. IP mappings are matched by element id, and
-                    // subnet mappings and link ends by port ids that begin with the server id.
+                    // subnet mappings and link ends by port ids that begin with the server id and '$'.
                     if (Dtbn.Rows[0][0].ToString() == "conf_ne_port")
                     {
                         strsql = "delete from conf_ne_ip2port where element_id='" + objId + "'";
                         Pub._DBAgent.ExeNonQuery(strsql);
-                        strsql = "delete from conf_network_subnet2port where port_id like '" + objId + "%'";
+                        strsql = "delete from conf_network_subnet2port where port_id like '" + objId + "$%'";
                         Pub._DBAgent.ExeNonQuery(strsql);
-                        strsql = "delete from conf_network_link where link_a_end like '" + objId + "%' or link_a_end='"+objId+"' or link_z_end like '"+ objId+"%' or link_z_end='"+objId+"%'";
+                        strsql = "delete from conf_network_link where link_a_end like '" + objId + "$%' or link_a_end='"+objId+"' or link_z_end like '"+ objId+"$%' or link_z_end='"+objId+"%'";
                         Pub._DBAgent.ExeNonQuery(strsql);
                     }
                     Dtbn.Dispose();
@@ -826,6 +827,10 @@ namespace LorviRo
                             {
                                 string text = ResRel.Rows[i]["nodelabel"].ToString();
                                 string childResID = ResRel.Rows[i]["noderesid"].ToString();
+                                if (childResID == "01020502")
+                                {
+                                    continue;
+                                }
                                 // count is the index into the tree's category nodes, kept apart
                                 // from the ResRel row index. BindChildNode creates no node for
                                 // 01020502, so after each skipped row the two indexes differ by
@@ -836,7 +841,7 @@ namespace LorviRo
                                 newLvItem.Tag = obj_node;
                                 newLvItem.ImageIndex = getNodeType(childResID);
                                 newLvItem.StateImageIndex = newLvItem.ImageIndex;
-                                // The 01020502 row is skipped here, after the item is built, so
+                                // The 01020502 row is already skipped above, before indexing, so
                                 // that count stays in step with the tree nodes.
                                 if (childResID == "01020502")
                                 {
@@ -1155,7 +1160,7 @@ namespace LorviRo
         private void FrmGM_ResModifyEvent(object sender, ResModifyEventArgs e)
         {
             ListViewItem lvi = new ListViewItem();
-            string ss = "SELECT ID,USER_LABEL FROM view_conf_server";
+            string ss = "SELECT resid,ID,USER_LABEL,IP FROM view_conf_server";
             ServerTable = _dbAgent.ExeQuery(ss);
             // Level 2 is a category node under a server. Only there does the list show data rows
             // that can be patched in place.
@@ -1457,8 +1462,7 @@ namespace LorviRo
             listView1.View = View.Details;
             // Selecting the root raises AfterSelect, which fills the list with the servers.
             treeView1.SelectedNode = treeView1.Nodes[0];
-            // The handler is attached to an event of ClsCommonFun and is not detached anywhere in
-            // this form.
+            // The handler is attached to an event of ClsCommonFun and is detached in Dispose.
             ClsCommonFun.ObjUserLabelChange += new ObjUserLabelChangeEventHandler(ClsCommonFun_ObjUserLabelChange);
         }
 

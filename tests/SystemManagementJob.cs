@@ -16,7 +16,9 @@ namespace LorviRo.Tests
             MonitoringJobs.ProcessesAndServices();
             Db.Exec("delete from perf_conf_threshold", "delete from conf_task", "delete from conf_task_info",
                 "insert into conf_ne_port(id,user_label,server_id) values('" + Server + "$PORT=eth0','eth0','" + Server + "')",
-                "insert into conf_ne_port(id,user_label,server_id) values('$SUBNET=127.0.0.0$SERVER=127.0.0.2$PORT=eth0','eth0','$SUBNET=127.0.0.0$SERVER=127.0.0.2')");
+                "insert into conf_ne_port(id,user_label,server_id) values('$SUBNET=127.0.0.0$SERVER=127.0.0.2$PORT=eth0','eth0','$SUBNET=127.0.0.0$SERVER=127.0.0.2')",
+                "delete from conf_network_subnet2port",
+                "insert into conf_network_subnet2port(subnet_id,port_id) values('S','" + Server + "0$PORT=eth0')");
         }
 
         private static TreeNode ServerNode(TreeView tree)
@@ -75,12 +77,13 @@ namespace LorviRo.Tests
             Ui.Get<TextEdit>(find, "txtName").Text = "采集";
             using (Dialogs d = Dialogs.Answer())
             {
-                // Find-next goes on from the last match: the first click says it was the last one.
+                // A new search starts at its first match, and find-next then says it was the last one.
                 Ui.Click(Ui.Get<Control>(find, "btnNext"));
+                Assert.Contains("127.0.0.1", tree.SelectedNode.Text);
+                Assert.Equal("", d.All);
                 Ui.Click(Ui.Get<Control>(find, "btnNext"));
                 Assert.Equal("已经是最后一个资源!", d.All);
             }
-            Assert.Contains("127.0.0.1", tree.SelectedNode.Text);
             find.Close();
 
             tree.SelectedNode = ServerNode(tree);
@@ -93,6 +96,8 @@ namespace LorviRo.Tests
             Assert.Equal(0, Db.Count("conf_pc_server"));
             Assert.Equal(0, Db.Count("conf_process", "server_id='" + Server + "'") + Db.Count("conf_ne_port", "server_id='" + Server + "'"));
             Assert.Equal(1, Db.Count("conf_ne_port"));
+            // The mapping of 127.0.0.10's port stays, though the deleted server's id begins its id.
+            Assert.Equal(1, Db.Count("conf_network_subnet2port"));
             form.Close();
         }
 
