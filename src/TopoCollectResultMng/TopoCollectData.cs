@@ -321,7 +321,7 @@ namespace LorviRo.TopoCollectResultMng
         public bool UpdateUsable(string taskId,DateTime executeTime,string equipId,string ip)
         {
             string strSql = "UPDATE topo_update_info SET useable_flag = 'N' " +
-                "WHERE task_id = '" + EscapeSql(taskId) + "' AND execute_time = '" + executeTime + "' AND device_id = '" + EscapeSql(equipId) + "'";
+                "WHERE task_id = '" + EscapeSql(taskId) + "' AND execute_time = to_date('" + executeTime.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "','yyyy-MM-dd hh24:mi:ss') AND device_id = '" + EscapeSql(equipId) + "'";
            
             try
             {
