@@ -103,18 +103,9 @@ namespace LorviRo.TopoCollectTask
             { 
                 return;
             }
-            //进度条可见
-            lbPrgInfo.Visible = true;
-            prgBarCtrTask.Visible = true;
-            lbProgress.Visible = true;
-
-            // The form grows by 22 pixels in height (325 to 347) to make room for the progress row
-            // hidden in the constructor.
-            this.Size = new Size(495, 347);
             iRatio = ratio;
-            lbProgress.Text = ratio.ToString();
-            // Position is set through Invoke on the progress bar's thread. The value travels in
-            // iRatio because the delegate takes no arguments.
+            // The progress row is shown and position is set through Invoke on the progress bar's
+            // thread. The value travels in iRatio because the delegate takes no arguments.
             prgBarCtrTask.Invoke(_initProcess);
         }
 
@@ -123,6 +114,15 @@ namespace LorviRo.TopoCollectTask
         /// </summary>
         private void RefreshProcess()
         {
+            //进度条可见
+            lbPrgInfo.Visible = true;
+            prgBarCtrTask.Visible = true;
+            lbProgress.Visible = true;
+
+            // The form grows by 22 pixels in height (325 to 347) to make room for the progress row
+            // hidden in the constructor.
+            this.Size = new Size(495, 347);
+            lbProgress.Text = iRatio.ToString();
             prgBarCtrTask.Position = iRatio;
         }
 
