@@ -158,6 +158,14 @@ namespace LorviRo.Tests
                 Ui.Get<DevExpress.XtraGrid.GridControl>(dlg, "grdCtrIP").DataSource = scope;
                 Ui.Get<DataTable>(dlg, "dtIP").Merge(scope);
                 Assert.Equal("10.0.0.1-10.0.0.9$10.0.1.1-10.0.1.9", dlg.GetIPScope());
+
+                // A click on the chosen layer-3 radio chooses the other one, and layer 3 stays in the scope.
+                DevExpress.XtraTreeList.Nodes.TreeListNode layer3 = Ui.Get<DevExpress.XtraTreeList.TreeList>(dlg, "treeListType").Nodes[1];
+                Ui.Call(dlg, "SetCheckedNode", layer3);
+                Ui.Call(dlg, "SetCheckedNode", layer3.Nodes[0]);
+                using (Dialogs.Answer())
+                    Ui.Call(dlg, "popBtnOk_Click", null, EventArgs.Empty);
+                Assert.Equal("三层发现(OSPF)", Ui.Get<PopupContainerEdit>(dlg, "popupdicType").Text);
             }
         }
     }

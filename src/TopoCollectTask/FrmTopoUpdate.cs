@@ -1123,8 +1123,8 @@ namespace LorviRo.TopoCollectTask
 			}
 		}
 		/// <summary>
-		/// Toggles a node. A parent's checked state follows the node that was clicked, so clicking
-		/// a layer-3 radio also checks or unchecks layer 3 itself.
+		/// Toggles a node. Clicking a layer-3 radio always leaves layer 3 itself checked, since one
+		/// radio of the pair stays selected.
 		/// </summary>
 		private void SetCheckedNode(TreeListNode node)
 		{
@@ -1144,7 +1144,7 @@ namespace LorviRo.TopoCollectTask
 				SetNodeAlarmStatus(node, check);
 				if (node.ParentNode != null)
 				{
-					node.ParentNode.SetValue(1, CheckState.Unchecked);
+					node.ParentNode.SetValue(1, CheckState.Checked);
 				}
 			}
 
