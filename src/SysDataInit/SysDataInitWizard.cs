@@ -325,7 +325,7 @@ namespace LorviRo.SysDataInit
                     label = string.Format(label, neipFlag, serverIP);
 
                     sql = "insert into conf_pc_server(ID,USER_LABEL,IP,NE_BELONG,IS_ALIVE) values('{0}','{1}','{2}',{3},{4})";
-                    // The ID and USER_LABEL are both the "$subnet$SERVER=ip" label, NE_BELONG is 2
+                    // The ID is the "$subnet$SERVER=ip" label and USER_LABEL the IP, NE_BELONG is 2
                     // to match the update above, and IS_ALIVE starts at -1.
                     dbAgent.ExeNonQuery(string.Format(sql, label, serverIP, serverIP, 2, -1));
                 }
