@@ -841,17 +841,8 @@ namespace LorviRo
                                 newLvItem.Tag = obj_node;
                                 newLvItem.ImageIndex = getNodeType(childResID);
                                 newLvItem.StateImageIndex = newLvItem.ImageIndex;
-                                // The 01020502 row is already skipped above, before indexing, so
-                                // that count stays in step with the tree nodes.
-                                if (childResID == "01020502")
-                                {
-                                    continue;
-                                }
-                                else
-                                {
-                                    count++;
-                                    listView1.Items.Add(newLvItem);
-                                }
+                                count++;
+                                listView1.Items.Add(newLvItem);
                             }
                             if (tn != null)
                             {
