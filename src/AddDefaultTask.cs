@@ -26,7 +26,8 @@ namespace LorviRo
             // 初始化icon
             ClsCommonFun.InitIcon(this);
             // 获取当前采集服务器IP
-            GetServerIPs();
+            cbbSeverIp.Properties.Items.Add(GetServerIPs());
+            cbbSeverIp.SelectedIndex = 0;
         }
 
         /// <summary>

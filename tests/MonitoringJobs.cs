@@ -134,6 +134,14 @@ namespace LorviRo.Tests
             Plugin.Open(42);
             Assert.Equal(3, Db.Count("conf_process_task_obj", "task_id='" + processTask + "'"));
             Assert.Equal(1, Db.Count("conf_services_task_obj", "task_id='" + serviceTask + "'"));
+
+            // The add dialog offers the collection server, and OK adds the default task on it.
+            Db.Exec("delete from conf_services_task", "delete from conf_services_task_obj");
+            AddDefaultTask dialog = new AddDefaultTask("服务");
+            Ui.Show(dialog);
+            Ui.Click(Ui.Get<Control>(dialog, "btnOK"));
+            Assert.True(dialog.IsDisposed);
+            Assert.Equal(1, Db.Count("conf_services_task_obj", "task_id='" + serviceTask + "'"));
         }
     }
 }
