@@ -81,6 +81,23 @@ namespace LorviRo.Tests
                 Ui.WaitFor(() => d.All.Contains("成功"));
                 Assert.Contains("成功", d.All);
             }
+            // A state for another task leaves the running one's buttons alone, and a timeout tick
+            // queued behind the start confirmation reports nothing.
+            Ui.Call(form, "Instance_TopoState", null, "X1", "1");
+            Assert.True(Ui.Get<DevExpress.XtraBars.BarItem>(form, "barBtnStop1").Enabled);
+            Exception tick = null;
+            System.Threading.Thread timer = new System.Threading.Thread(() =>
+            {
+                try { Ui.Call(form, "Runafter", id); }
+                catch (Exception ex) { tick = ex; }
+            });
+            using (Dialogs d = Dialogs.Answer())
+            {
+                timer.Start();
+                Ui.WaitFor(() => !timer.IsAlive);
+                Assert.Null(tick);
+                Assert.Equal("", d.All);
+            }
             using (Dialogs d = Dialogs.Answer(DialogResult.Yes))
             {
                 Ui.Click(form, "barBtnStop1");
@@ -106,6 +123,8 @@ namespace LorviRo.Tests
                 Ui.Click(form, "barBtnDel");
             Assert.Equal(0, Db.Count("topo_collector_task", "task_id='" + id + "'"));
             form.Close();
+            Delegate state = Ui.Get<Delegate>(ObvarelCommonSupport.MsgTransceiver.Instance, "TopoState");
+            Assert.True(state == null || state.GetInvocationList().All(h => h.Target != form));
         }
 
         [Fact]

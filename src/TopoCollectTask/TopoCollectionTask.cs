@@ -78,7 +78,7 @@ namespace LorviRo.TopoCollectTask
             txtStartTime.ContextMenu = new ContextMenu();
             alContent = new System.Collections.ArrayList();
             // These handlers receive the server's run-state and start confirmations. They are
-            // attached in the constructor, before Init.
+            // attached in the constructor, before Init, and removed in Dispose.
             MsgTransceiver.Instance.TopoState += new TopoStateEventHandler(Instance_TopoState);
             MsgTransceiver.Instance.TopoStart += new TopoStartEventHander(Instance_TopoStart);
             // This Graphics is kept for the list tooltips and released in Dispose.
@@ -498,10 +498,12 @@ namespace LorviRo.TopoCollectTask
                             }
                         }
                         // The entry is disposed and removed from startList so a later "立即执行" for
-                        // the same task can create a new timer. The Run button is enabled again.
+                        // the same task can create a new timer. The Run button is enabled again. A
+                        // start confirmed meanwhile has removed the entry already, and then nothing
+                        // is reported.
                         Timer temp = null;
                         startList.TryGetValue(taskId.ToString(), out temp);
-                        startList[taskId.ToString()].Dispose();
+                        if (temp == null) return;
                         startList.Remove(taskId.ToString());
                         if (temp != null) temp.Dispose();
                         this.barBtnRun.Enabled = true;
@@ -1016,7 +1018,7 @@ namespace LorviRo.TopoCollectTask
                     }
 
                 }
-                else
+                else if (taskId.Equals(strTaskId))
                 {
                     this.barBtnRun.Enabled = true;
                     this.barBtnStop1.Enabled = false;
@@ -1196,8 +1198,11 @@ namespace LorviRo.TopoCollectTask
         /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
         protected override void Dispose(bool disposing)
         {
-            // g came from CreateGraphics in the constructor and must be released here.
+            // g came from CreateGraphics in the constructor and must be released here, as must
+            // the handlers the constructor attached to the shared message hub.
             g.Dispose();
+            MsgTransceiver.Instance.TopoState -= new TopoStateEventHandler(Instance_TopoState);
+            MsgTransceiver.Instance.TopoStart -= new TopoStartEventHander(Instance_TopoStart);
             if (disposing && (components != null))
             {
                 components.Dispose();
