@@ -249,6 +249,11 @@ namespace LorviRo
 			try
 			{		
 				MsgTransceiver.Instance.ProcessInfoNew-=this.processRef;
+				MsgTransceiver.Instance.ProcessCloseNew -= this.processClose;
+				MsgTransceiver.Instance.ProcessStartNew -= this.processStart;
+				MsgTransceiver.Instance.ServiceInfoNew-=this.serviceRef;
+				MsgTransceiver.Instance.ServiceStartNew-=this.serviceStart;
+				MsgTransceiver.Instance.ServiceCloseNew -= this.serviceClose;
 			}
 			catch (System.Exception e)
 			{
@@ -1562,17 +1567,17 @@ namespace LorviRo
 					System.Data.DataTable tendDt = _dbAgent.ExeQuery(tendSql);
 					if(perfdicDt.Rows.Count > 0 && tendDt.Rows.Count > 0)
 					{
-						listView1.Items.Add(perfdicDt.Rows[0]["chfield"].ToString()+"("+perfdicDt.Rows[0]["perfdimension"].ToString()+")");
-						listView1.Items[i].SubItems.Add(tendDt.Rows[0][0].ToString());
-						listView1.Items[i].SubItems.Add(dtParent.Rows[i][1].ToString());
-						listView1.Items[i].SubItems.Add(dtParent.Rows[i][2].ToString());
+						ListViewItem item = listView1.Items.Add(perfdicDt.Rows[0]["chfield"].ToString()+"("+perfdicDt.Rows[0]["perfdimension"].ToString()+")");
+						item.SubItems.Add(tendDt.Rows[0][0].ToString());
+						item.SubItems.Add(dtParent.Rows[i][1].ToString());
+						item.SubItems.Add(dtParent.Rows[i][2].ToString());
 
-						listView1.Items[i].SubItems.Add(dtParent.Rows[i][3].ToString());
-						listView1.Items[i].SubItems.Add(dtParent.Rows[i][4].ToString());
-						listView1.Items[i].SubItems.Add(dtParent.Rows[i][5].ToString());
-						listView1.Items[i].SubItems.Add(dtParent.Rows[i][6].ToString());
+						item.SubItems.Add(dtParent.Rows[i][3].ToString());
+						item.SubItems.Add(dtParent.Rows[i][4].ToString());
+						item.SubItems.Add(dtParent.Rows[i][5].ToString());
+						item.SubItems.Add(dtParent.Rows[i][6].ToString());
 
-						listView1.Items[i].SubItems.Add(dtParent.Rows[i][0].ToString());
+						item.SubItems.Add(dtParent.Rows[i][0].ToString());
 					}
 				}
 			}
@@ -2477,7 +2482,9 @@ namespace LorviRo
 			{
 				community = comdt.Rows[0][0].ToString();
 			}
-			switch(tabControl.SelectedTabPageIndex)
+			// The cases are the pages' places in the designer's order, which InitialView's removal
+			// of tabs does not change.
+			switch(Array.IndexOf(new DevExpress.XtraTab.XtraTabPage[] {tabNormal, tabPerfTh, tabProcess, tabService, xtraTabPage1}, tabControl.SelectedTabPage))
 			{
 				case 2:
 					bool normalShow = true;

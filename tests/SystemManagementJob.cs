@@ -105,7 +105,9 @@ namespace LorviRo.Tests
         public void Properties_BasicInformationThresholdsAndSnmpLists()
         {
             TwoServersWithCategories();
-            Db.Exec("insert into conf_task(task_id,task_name,collect_mode,collect_port,collect_time,period,period_unit,resid,istemplet,isvalid,server_ip) values('C1','$TASK=服务器','1','161','0 0 0/1 * * ?',1,'小时','01020201',0,0,'127.0.0.1')");
+            Db.Exec("insert into conf_task(task_id,task_name,collect_mode,collect_port,collect_time,period,period_unit,resid,istemplet,isvalid,server_ip) values('C1','$TASK=服务器','1','161','0 0 0/1 * * ?',1,'小时','01020201',0,0,'127.0.0.1')",
+                // A threshold of an index the type no longer has is not listed, and the rows after it still are.
+                "insert into perf_conf_threshold(resid,obj_id,para_name,value1,value2,value3,value4,tend_up) values('01020201','" + Server + "','boot_time',4,3,2,1,0)");
             SystemMngForm form = (SystemMngForm)Plugin.Open(1);
             Ui.Show(form);
             TreeView tree = Ui.Get<TreeView>(form, "treeView1");
@@ -132,7 +134,7 @@ namespace LorviRo.Tests
                     Ui.Click(Ui.Get<Control>(dlg, "buttonAddPerf"));
                     said = inner.All;
                 }
-                Assert.True(1 == Db.Count("perf_conf_threshold"), said);
+                Assert.True(1 == Db.Count("perf_conf_threshold", "para_name<>'boot_time'"), said);
                 ListView thresholdList = Ui.Get<ListView>(dlg, "listView1");
                 thresholds = thresholdList.Items.Count;
                 thresholdList.Items[0].Selected = true;
@@ -156,7 +158,7 @@ namespace LorviRo.Tests
                 Assert.Contains("修改成功", d.All);
             }
             Assert.Equal(1, thresholds);
-            Assert.Equal(0, Db.Count("perf_conf_threshold"));
+            Assert.Equal(0, Db.Count("perf_conf_threshold", "para_name<>'boot_time'"));
             Assert.Equal(1, processes);
             Assert.True(software > 0);
             Assert.Equal(0, services);
@@ -173,6 +175,25 @@ namespace LorviRo.Tests
                 Ui.Click(form, "barBtnLeftConf");
             Assert.Equal("UNIX服务器", unixLabel);
             form.Close();
+
+            // A type without child resources has no process or service tab; its software tab still
+            // lists the software.
+            Db.Exec("update conf_unix_server set id='" + Server + "'",
+                "insert into conf_task(task_id,task_name,collect_mode,collect_port,collect_time,period,period_unit,resid,istemplet,isvalid,server_ip) values('C2','$TASK=UNIX','1','161','0 0 0/1 * * ?',1,'小时','01020261',0,0,'127.0.0.1')");
+            FrmGREAtt unix = new FrmGREAtt("01020261", Server, Db.Agent);
+            using (unix)
+            {
+                Ui.Show(unix);
+                Ui.Get<DevExpress.XtraTab.XtraTabControl>(unix, "tabControl").SelectedTabPage = Ui.Get<DevExpress.XtraTab.XtraTabPage>(unix, "xtraTabPage1");
+                Assert.True(Ui.Get<ListView>(unix, "ListViewEx3").Items.Count > 0);
+                Assert.Equal(0, Ui.Get<ListView>(unix, "listViewEx1").Items.Count);
+            }
+            // A closed form is no longer called by the agents' replies.
+            foreach (string reply in new[] { "ProcessInfoNew", "ProcessCloseNew", "ProcessStartNew", "ServiceInfoNew", "ServiceStartNew", "ServiceCloseNew" })
+            {
+                System.Delegate handlers = Ui.Get<System.Delegate>(ObvarelCommonSupport.MsgTransceiver.Instance, reply);
+                Assert.True(handlers == null || handlers.GetInvocationList().All(h => h.Target != unix), reply);
+            }
         }
     }
 }
