@@ -511,11 +511,11 @@ namespace LorviRo
             }
 
             // Any tracked change sets this flag, so the notification row is rewritten even when
-            // only other tabs were edited.
+            // only other tabs were edited. A failure above still makes the save fail.
             if (tipInfoFlag)
             {
                 NotifySetting taskNotifySetting = ControlToTaskNotifySetting();
-                bResult = SaveNotifySetting(taskNotifySetting);
+                bResult = SaveNotifySetting(taskNotifySetting) && bResult;
             }
             return bResult;
         }

@@ -60,6 +60,25 @@ namespace LorviRo.Tests
             Assert.Equal("alarm@example.com", Db.Scalar("select param_value from system_config where param_id=8"));
             form.Close();
 
+            // A parameter that cannot be written is no success, though the notices are saved.
+            form = OpenParameters();
+            Ui.Get<SpinEdit>(form, "seHistoryAlarm").EditValue = "150";
+            Db.Exec("rename table system_config to system_config_away");
+            try
+            {
+                using (Dialogs d = Dialogs.Answer())
+                {
+                    Ui.Click(Ui.Get<Control>(form, "sbOK"));
+                    Assert.Equal("向数据库更新系统参数信息失败！", d.All);
+                }
+            }
+            finally
+            {
+                Db.Exec("rename table system_config_away to system_config");
+            }
+            Assert.True(form.Visible);
+            form.Close();
+
             SystemParamsConf.reNewSystemLockingTimer listener = minutes => { };
             SystemParamsConf.reNewSystemLockingTimerIndication += listener;
             try
