@@ -173,6 +173,15 @@ namespace LorviRo.Tests
                 Ui.Click(form, "barBtnUpdate");
             Assert.Equal("/usr/local/other", Db.Scalar("select file_path from file_monitor_task"));
             Assert.Equal(repeat, Db.Scalar("select repeat_period from file_monitor_task"));
+            // An edit whose insert fails keeps the task as it was.
+            using (Dialogs.Answer().On<FileMonitorTask.FrmFileMonitorSetting>(dlg =>
+            {
+                Ui.Get<TextEdit>(dlg, "tbAlarmDesc").Text = "missing\\";
+                Ui.Click(Ui.Get<Control>(dlg, "btnOk"));
+                dlg.Close();
+            }))
+                Ui.Click(form, "barBtnUpdate");
+            Assert.Equal("/usr/local/other", Db.Scalar("select file_path from file_monitor_task"));
 
             string before = Db.Scalar("select isvalid from file_monitor_task");
             using (Dialogs.Answer())

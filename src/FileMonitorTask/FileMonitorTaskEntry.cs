@@ -455,15 +455,20 @@ namespace LorviRo.FileMonitorTask
         /// <returns></returns>
         public bool SaveTask()
         {
-
+            // The delete and the insert run in one transaction, so an edit whose insert fails
+            // keeps the old task row.
+            DBAgent.BeginTransaction();
             if (!DelTask())//先判断基本信息
             {
+                DBAgent.RollBackTransaction();
                 return false;
             }
             if (!InsertTask())
             {
+                DBAgent.RollBackTransaction();
                 return false;
             }
+            DBAgent.CommitTransaction();
             return true;
         }
         /// <summary>

@@ -904,8 +904,8 @@ namespace LorviRo.FileMonitorTask
             }
             catch (Exception exp)
             {
-                // Any exception is only written to debug output. The dialog stays open and no
-                // message is shown.
+                // Any exception is shown and written to debug output. The dialog stays open.
+                this.ShowErrorMsg(exp.Message);
                 System.Diagnostics.Debug.Write(exp.ToString());
             }
         }
