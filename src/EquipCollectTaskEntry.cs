@@ -344,15 +344,20 @@ namespace LorviRo
         public bool SaveTask()
         {
             // Saving replaces the task: the old rows are deleted, then the current state is
-            // inserted. DelTask always reports success.
+            // inserted. DelTask always reports success. Both run in one transaction, so an edit
+            // whose insert fails keeps the old rows.
+            DBAgent.BeginTransaction();
             if (!DelTask())
             {
+                DBAgent.RollBackTransaction();
                 return false;
             }
             if (!InsertTask())
             {
+                DBAgent.RollBackTransaction();
                 return false;
             }
+            DBAgent.CommitTransaction();
             return true;
         }
 

@@ -44,6 +44,16 @@ namespace LorviRo.Tests
             Assert.Equal("$TASK=路由器状态", Db.Scalar("select task_name from equip_task"));
             Assert.Equal(2, Db.Count("equip_task_info"));
             Assert.Equal(1, Ui.Get<ImageListBoxControl>(form, "lstTask").ItemCount);
+            // An edit whose insert fails keeps the task and its objects.
+            using (Dialogs.Answer().On<EquipTaskMaintain>(dlg =>
+            {
+                Ui.Get<TextEdit>(dlg, "tbTaskName").Text = "路由器状态\\";
+                Ui.Click(Ui.Get<Control>(dlg, "btnOk"));
+                dlg.Close();
+            }))
+                Ui.Click(form, "barBtnUpdate");
+            Assert.Equal("$TASK=路由器状态", Db.Scalar("select task_name from equip_task"));
+            Assert.Equal(2, Db.Count("equip_task_info"));
 
             using (Dialogs d = Dialogs.Answer())
             {
