@@ -505,7 +505,7 @@ namespace LorviRo.TopoCollectTask
                         startList.TryGetValue(taskId.ToString(), out temp);
                         if (temp == null) return;
                         startList.Remove(taskId.ToString());
-                        if (temp != null) temp.Dispose();
+                        temp.Dispose();
                         this.barBtnRun.Enabled = true;
                         ObvarelMessageBox.Show("资源发现任务 " + strSql + " 启动失败！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
